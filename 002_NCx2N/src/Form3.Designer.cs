@@ -10,6 +10,88 @@ namespace NCx2N
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form3));
             this.F3tabControl = new System.Windows.Forms.TabControl();
+            this.label31 = new System.Windows.Forms.Label();
+            this.F3_BoxH01 = new System.Windows.Forms.TextBox();
+            this.label32 = new System.Windows.Forms.Label();
+            this.F3_BoxH02 = new System.Windows.Forms.TextBox();
+            this.label33 = new System.Windows.Forms.Label();
+            this.F3_BoxH03 = new System.Windows.Forms.TextBox();
+            this.label34 = new System.Windows.Forms.Label();
+            this.F3_BoxH04 = new System.Windows.Forms.TextBox();
+            this.label35 = new System.Windows.Forms.Label();
+            this.F3_BoxH05 = new System.Windows.Forms.TextBox();
+            this.label36 = new System.Windows.Forms.Label();
+            this.F3_BoxH06 = new System.Windows.Forms.TextBox();
+            this.label37 = new System.Windows.Forms.Label();
+            this.F3_BoxH07 = new System.Windows.Forms.TextBox();
+            this.label38 = new System.Windows.Forms.Label();
+            this.F3_BoxH08 = new System.Windows.Forms.TextBox();
+            this.label39 = new System.Windows.Forms.Label();
+            this.F3_BoxH09 = new System.Windows.Forms.TextBox();
+            this.label40 = new System.Windows.Forms.Label();
+            this.F3_BoxH10 = new System.Windows.Forms.TextBox();
+            this.label41 = new System.Windows.Forms.Label();
+            this.F3_BoxH11 = new System.Windows.Forms.TextBox();
+            this.label42 = new System.Windows.Forms.Label();
+            this.F3_BoxH12 = new System.Windows.Forms.TextBox();
+            this.label43 = new System.Windows.Forms.Label();
+            this.F3_BoxH13 = new System.Windows.Forms.TextBox();
+            this.label44 = new System.Windows.Forms.Label();
+            this.F3_BoxH14 = new System.Windows.Forms.TextBox();
+            this.label45 = new System.Windows.Forms.Label();
+            this.F3_BoxH15 = new System.Windows.Forms.TextBox();
+            this.label46 = new System.Windows.Forms.Label();
+            this.F3_BoxH16 = new System.Windows.Forms.TextBox();
+            this.label47 = new System.Windows.Forms.Label();
+            this.F3_BoxH17 = new System.Windows.Forms.TextBox();
+            this.label48 = new System.Windows.Forms.Label();
+            this.F3_BoxH18 = new System.Windows.Forms.TextBox();
+            this.label49 = new System.Windows.Forms.Label();
+            this.F3_BoxH19 = new System.Windows.Forms.TextBox();
+            this.label50 = new System.Windows.Forms.Label();
+            this.F3_BoxH20 = new System.Windows.Forms.TextBox();
+            this.label51 = new System.Windows.Forms.Label();
+            this.label52 = new System.Windows.Forms.Label();
+            this.F3_BoxZ1 = new System.Windows.Forms.TextBox();
+            this.label53 = new System.Windows.Forms.Label();
+            this.F3_BoxZ2 = new System.Windows.Forms.TextBox();
+            this.label54 = new System.Windows.Forms.Label();
+            this.F3_BoxZ5 = new System.Windows.Forms.TextBox();
+            this.F3CB_Z5 = new System.Windows.Forms.CheckBox();
+            this.F3CB_Axis = new System.Windows.Forms.CheckBox();
+            this.F3StlOpen = new System.Windows.Forms.Button();
+            this.F3StlClearButton = new System.Windows.Forms.Button();
+            this.F3_StlName = new System.Windows.Forms.Label();
+            this.F3SurfaceON = new System.Windows.Forms.CheckBox();
+            this.F3CenteringON = new System.Windows.Forms.CheckBox();
+            this.label55 = new System.Windows.Forms.Label();
+            this.F3_Stl_X = new System.Windows.Forms.TextBox();
+            this.label56 = new System.Windows.Forms.Label();
+            this.F3_Stl_Y = new System.Windows.Forms.TextBox();
+            this.label57 = new System.Windows.Forms.Label();
+            this.F3_Stl_Z = new System.Windows.Forms.TextBox();
+            this.label58 = new System.Windows.Forms.Label();
+            this.F3_Stl_Xa = new System.Windows.Forms.TextBox();
+            this.label59 = new System.Windows.Forms.Label();
+            this.F3_Stl_Ya = new System.Windows.Forms.TextBox();
+            this.label60 = new System.Windows.Forms.Label();
+            this.F3_Stl_Za = new System.Windows.Forms.TextBox();
+            this.label61 = new System.Windows.Forms.Label();
+            this.F3_Stl_Zoom = new System.Windows.Forms.TextBox();
+            this.F3StlShiftButton = new System.Windows.Forms.Button();
+            this.F3PlaneON = new System.Windows.Forms.CheckBox();
+            this.label62 = new System.Windows.Forms.Label();
+            this.F3_Stl_PA = new System.Windows.Forms.TextBox();
+            this.label63 = new System.Windows.Forms.Label();
+            this.F3_Stl_PB = new System.Windows.Forms.TextBox();
+            this.label64 = new System.Windows.Forms.Label();
+            this.F3_Stl_PC = new System.Windows.Forms.TextBox();
+            this.label65 = new System.Windows.Forms.Label();
+            this.F3_Stl_PD = new System.Windows.Forms.TextBox();
+            this.groupBoxPlaneON = new System.Windows.Forms.GroupBox();
+            this.Tab07 = new System.Windows.Forms.TabPage();
+            this.Tab08 = new System.Windows.Forms.TabPage();
+            this.tabSTL = new System.Windows.Forms.TabPage();
             this.Tab01 = new System.Windows.Forms.TabPage();
             this.F3_TB_ToolL = new System.Windows.Forms.TextBox();
             this.label6 = new System.Windows.Forms.Label();
@@ -217,10 +299,13 @@ namespace NCx2N
             // 
             this.F3tabControl.Controls.Add(this.Tab01);
             this.F3tabControl.Controls.Add(this.Tab02);
-            this.F3tabControl.Controls.Add(this.Tab03);
+            this.F3tabControl.Controls.Add(this.Tab07);
+            this.F3tabControl.Controls.Add(this.Tab08);
             this.F3tabControl.Controls.Add(this.Tab05);
             this.F3tabControl.Controls.Add(this.Tab04);
             this.F3tabControl.Controls.Add(this.Tab06);
+            this.F3tabControl.Controls.Add(this.Tab03);
+            this.F3tabControl.Controls.Add(this.tabSTL);
             this.F3tabControl.Location = new System.Drawing.Point(12, 12);
             this.F3tabControl.Name = "F3tabControl";
             this.F3tabControl.SelectedIndex = 0;
@@ -308,6 +393,7 @@ namespace NCx2N
             // 
             this.groupBox2.Controls.Add(this.F3CB_MaxMin);
             this.groupBox2.Controls.Add(this.F3CB_ORIGN);
+            this.groupBox2.Controls.Add(this.F3CB_Axis);
             this.groupBox2.Location = new System.Drawing.Point(6, 6);
             this.groupBox2.Name = "groupBox2";
             this.groupBox2.Size = new System.Drawing.Size(240, 33);
@@ -2347,6 +2433,811 @@ namespace NCx2N
             this.F3DxMkSave.Text = "図面データ\r\n（*.dxf）保存";
             this.F3DxMkSave.UseVisualStyleBackColor = true;
             this.F3DxMkSave.Click += new System.EventHandler(this.F3DxMkSave_Click);
+            // 
+            // label31
+            // 
+            this.label31.AutoSize = true;
+            this.label31.Location = new System.Drawing.Point(8, 13);
+            this.label31.Name = "label31";
+            this.label31.Text = "H01";
+            // 
+            // F3_BoxH01
+            // 
+            this.F3_BoxH01.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.F3_BoxH01.Location = new System.Drawing.Point(44, 10);
+            this.F3_BoxH01.Name = "F3_BoxH01";
+            this.F3_BoxH01.Size = new System.Drawing.Size(55, 19);
+            this.F3_BoxH01.Text = "0.127";
+            this.F3_BoxH01.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.F3_BoxH01.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            // 
+            // label32
+            // 
+            this.label32.AutoSize = true;
+            this.label32.Location = new System.Drawing.Point(8, 39);
+            this.label32.Name = "label32";
+            this.label32.Text = "H02";
+            // 
+            // F3_BoxH02
+            // 
+            this.F3_BoxH02.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.F3_BoxH02.Location = new System.Drawing.Point(44, 36);
+            this.F3_BoxH02.Name = "F3_BoxH02";
+            this.F3_BoxH02.Size = new System.Drawing.Size(55, 19);
+            this.F3_BoxH02.Text = "0.127";
+            this.F3_BoxH02.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.F3_BoxH02.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            // 
+            // label33
+            // 
+            this.label33.AutoSize = true;
+            this.label33.Location = new System.Drawing.Point(8, 65);
+            this.label33.Name = "label33";
+            this.label33.Text = "H03";
+            // 
+            // F3_BoxH03
+            // 
+            this.F3_BoxH03.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.F3_BoxH03.Location = new System.Drawing.Point(44, 62);
+            this.F3_BoxH03.Name = "F3_BoxH03";
+            this.F3_BoxH03.Size = new System.Drawing.Size(55, 19);
+            this.F3_BoxH03.Text = "0.127";
+            this.F3_BoxH03.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.F3_BoxH03.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            // 
+            // label34
+            // 
+            this.label34.AutoSize = true;
+            this.label34.Location = new System.Drawing.Point(8, 91);
+            this.label34.Name = "label34";
+            this.label34.Text = "H04";
+            // 
+            // F3_BoxH04
+            // 
+            this.F3_BoxH04.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.F3_BoxH04.Location = new System.Drawing.Point(44, 88);
+            this.F3_BoxH04.Name = "F3_BoxH04";
+            this.F3_BoxH04.Size = new System.Drawing.Size(55, 19);
+            this.F3_BoxH04.Text = "0.127";
+            this.F3_BoxH04.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.F3_BoxH04.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            // 
+            // label35
+            // 
+            this.label35.AutoSize = true;
+            this.label35.Location = new System.Drawing.Point(8, 117);
+            this.label35.Name = "label35";
+            this.label35.Text = "H05";
+            // 
+            // F3_BoxH05
+            // 
+            this.F3_BoxH05.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.F3_BoxH05.Location = new System.Drawing.Point(44, 114);
+            this.F3_BoxH05.Name = "F3_BoxH05";
+            this.F3_BoxH05.Size = new System.Drawing.Size(55, 19);
+            this.F3_BoxH05.Text = "0.127";
+            this.F3_BoxH05.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.F3_BoxH05.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            // 
+            // label36
+            // 
+            this.label36.AutoSize = true;
+            this.label36.Location = new System.Drawing.Point(8, 143);
+            this.label36.Name = "label36";
+            this.label36.Text = "H06";
+            // 
+            // F3_BoxH06
+            // 
+            this.F3_BoxH06.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.F3_BoxH06.Location = new System.Drawing.Point(44, 140);
+            this.F3_BoxH06.Name = "F3_BoxH06";
+            this.F3_BoxH06.Size = new System.Drawing.Size(55, 19);
+            this.F3_BoxH06.Text = "0.127";
+            this.F3_BoxH06.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.F3_BoxH06.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            // 
+            // label37
+            // 
+            this.label37.AutoSize = true;
+            this.label37.Location = new System.Drawing.Point(8, 169);
+            this.label37.Name = "label37";
+            this.label37.Text = "H07";
+            // 
+            // F3_BoxH07
+            // 
+            this.F3_BoxH07.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.F3_BoxH07.Location = new System.Drawing.Point(44, 166);
+            this.F3_BoxH07.Name = "F3_BoxH07";
+            this.F3_BoxH07.Size = new System.Drawing.Size(55, 19);
+            this.F3_BoxH07.Text = "0.127";
+            this.F3_BoxH07.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.F3_BoxH07.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            // 
+            // label38
+            // 
+            this.label38.AutoSize = true;
+            this.label38.Location = new System.Drawing.Point(8, 195);
+            this.label38.Name = "label38";
+            this.label38.Text = "H08";
+            // 
+            // F3_BoxH08
+            // 
+            this.F3_BoxH08.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.F3_BoxH08.Location = new System.Drawing.Point(44, 192);
+            this.F3_BoxH08.Name = "F3_BoxH08";
+            this.F3_BoxH08.Size = new System.Drawing.Size(55, 19);
+            this.F3_BoxH08.Text = "0.127";
+            this.F3_BoxH08.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.F3_BoxH08.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            // 
+            // label39
+            // 
+            this.label39.AutoSize = true;
+            this.label39.Location = new System.Drawing.Point(8, 221);
+            this.label39.Name = "label39";
+            this.label39.Text = "H09";
+            // 
+            // F3_BoxH09
+            // 
+            this.F3_BoxH09.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.F3_BoxH09.Location = new System.Drawing.Point(44, 218);
+            this.F3_BoxH09.Name = "F3_BoxH09";
+            this.F3_BoxH09.Size = new System.Drawing.Size(55, 19);
+            this.F3_BoxH09.Text = "0.127";
+            this.F3_BoxH09.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.F3_BoxH09.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            // 
+            // label40
+            // 
+            this.label40.AutoSize = true;
+            this.label40.Location = new System.Drawing.Point(8, 247);
+            this.label40.Name = "label40";
+            this.label40.Text = "H10";
+            // 
+            // F3_BoxH10
+            // 
+            this.F3_BoxH10.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.F3_BoxH10.Location = new System.Drawing.Point(44, 244);
+            this.F3_BoxH10.Name = "F3_BoxH10";
+            this.F3_BoxH10.Size = new System.Drawing.Size(55, 19);
+            this.F3_BoxH10.Text = "0.127";
+            this.F3_BoxH10.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.F3_BoxH10.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            // 
+            // label41
+            // 
+            this.label41.AutoSize = true;
+            this.label41.Location = new System.Drawing.Point(130, 13);
+            this.label41.Name = "label41";
+            this.label41.Text = "H11";
+            // 
+            // F3_BoxH11
+            // 
+            this.F3_BoxH11.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.F3_BoxH11.Location = new System.Drawing.Point(166, 10);
+            this.F3_BoxH11.Name = "F3_BoxH11";
+            this.F3_BoxH11.Size = new System.Drawing.Size(55, 19);
+            this.F3_BoxH11.Text = "0.121";
+            this.F3_BoxH11.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.F3_BoxH11.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            // 
+            // label42
+            // 
+            this.label42.AutoSize = true;
+            this.label42.Location = new System.Drawing.Point(130, 39);
+            this.label42.Name = "label42";
+            this.label42.Text = "H12";
+            // 
+            // F3_BoxH12
+            // 
+            this.F3_BoxH12.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.F3_BoxH12.Location = new System.Drawing.Point(166, 36);
+            this.F3_BoxH12.Name = "F3_BoxH12";
+            this.F3_BoxH12.Size = new System.Drawing.Size(55, 19);
+            this.F3_BoxH12.Text = "0.122";
+            this.F3_BoxH12.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.F3_BoxH12.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            // 
+            // label43
+            // 
+            this.label43.AutoSize = true;
+            this.label43.Location = new System.Drawing.Point(130, 65);
+            this.label43.Name = "label43";
+            this.label43.Text = "H13";
+            // 
+            // F3_BoxH13
+            // 
+            this.F3_BoxH13.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.F3_BoxH13.Location = new System.Drawing.Point(166, 62);
+            this.F3_BoxH13.Name = "F3_BoxH13";
+            this.F3_BoxH13.Size = new System.Drawing.Size(55, 19);
+            this.F3_BoxH13.Text = "0.123";
+            this.F3_BoxH13.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.F3_BoxH13.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            // 
+            // label44
+            // 
+            this.label44.AutoSize = true;
+            this.label44.Location = new System.Drawing.Point(130, 91);
+            this.label44.Name = "label44";
+            this.label44.Text = "H14";
+            // 
+            // F3_BoxH14
+            // 
+            this.F3_BoxH14.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.F3_BoxH14.Location = new System.Drawing.Point(166, 88);
+            this.F3_BoxH14.Name = "F3_BoxH14";
+            this.F3_BoxH14.Size = new System.Drawing.Size(55, 19);
+            this.F3_BoxH14.Text = "0.124";
+            this.F3_BoxH14.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.F3_BoxH14.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            // 
+            // label45
+            // 
+            this.label45.AutoSize = true;
+            this.label45.Location = new System.Drawing.Point(130, 117);
+            this.label45.Name = "label45";
+            this.label45.Text = "H15";
+            // 
+            // F3_BoxH15
+            // 
+            this.F3_BoxH15.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.F3_BoxH15.Location = new System.Drawing.Point(166, 114);
+            this.F3_BoxH15.Name = "F3_BoxH15";
+            this.F3_BoxH15.Size = new System.Drawing.Size(55, 19);
+            this.F3_BoxH15.Text = "0.125";
+            this.F3_BoxH15.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.F3_BoxH15.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            // 
+            // label46
+            // 
+            this.label46.AutoSize = true;
+            this.label46.Location = new System.Drawing.Point(130, 143);
+            this.label46.Name = "label46";
+            this.label46.Text = "H16";
+            // 
+            // F3_BoxH16
+            // 
+            this.F3_BoxH16.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.F3_BoxH16.Location = new System.Drawing.Point(166, 140);
+            this.F3_BoxH16.Name = "F3_BoxH16";
+            this.F3_BoxH16.Size = new System.Drawing.Size(55, 19);
+            this.F3_BoxH16.Text = "0.126";
+            this.F3_BoxH16.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.F3_BoxH16.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            // 
+            // label47
+            // 
+            this.label47.AutoSize = true;
+            this.label47.Location = new System.Drawing.Point(130, 169);
+            this.label47.Name = "label47";
+            this.label47.Text = "H17";
+            // 
+            // F3_BoxH17
+            // 
+            this.F3_BoxH17.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.F3_BoxH17.Location = new System.Drawing.Point(166, 166);
+            this.F3_BoxH17.Name = "F3_BoxH17";
+            this.F3_BoxH17.Size = new System.Drawing.Size(55, 19);
+            this.F3_BoxH17.Text = "0.127";
+            this.F3_BoxH17.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.F3_BoxH17.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            // 
+            // label48
+            // 
+            this.label48.AutoSize = true;
+            this.label48.Location = new System.Drawing.Point(130, 195);
+            this.label48.Name = "label48";
+            this.label48.Text = "H18";
+            // 
+            // F3_BoxH18
+            // 
+            this.F3_BoxH18.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.F3_BoxH18.Location = new System.Drawing.Point(166, 192);
+            this.F3_BoxH18.Name = "F3_BoxH18";
+            this.F3_BoxH18.Size = new System.Drawing.Size(55, 19);
+            this.F3_BoxH18.Text = "0.128";
+            this.F3_BoxH18.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.F3_BoxH18.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            // 
+            // label49
+            // 
+            this.label49.AutoSize = true;
+            this.label49.Location = new System.Drawing.Point(130, 221);
+            this.label49.Name = "label49";
+            this.label49.Text = "H19";
+            // 
+            // F3_BoxH19
+            // 
+            this.F3_BoxH19.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.F3_BoxH19.Location = new System.Drawing.Point(166, 218);
+            this.F3_BoxH19.Name = "F3_BoxH19";
+            this.F3_BoxH19.Size = new System.Drawing.Size(55, 19);
+            this.F3_BoxH19.Text = "0.129";
+            this.F3_BoxH19.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.F3_BoxH19.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            // 
+            // label50
+            // 
+            this.label50.AutoSize = true;
+            this.label50.Location = new System.Drawing.Point(130, 247);
+            this.label50.Name = "label50";
+            this.label50.Text = "H20";
+            // 
+            // F3_BoxH20
+            // 
+            this.F3_BoxH20.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.F3_BoxH20.Location = new System.Drawing.Point(166, 244);
+            this.F3_BoxH20.Name = "F3_BoxH20";
+            this.F3_BoxH20.Size = new System.Drawing.Size(55, 19);
+            this.F3_BoxH20.Text = "0.130";
+            this.F3_BoxH20.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.F3_BoxH20.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            // 
+            // label51
+            // 
+            this.label51.AutoSize = true;
+            this.label51.Location = new System.Drawing.Point(8, 278);
+            this.label51.Name = "label51";
+            this.label51.Text = "ワイヤ補正量 (H01～H20)";
+            // 
+            // label52
+            // 
+            this.label52.AutoSize = true;
+            this.label52.Location = new System.Drawing.Point(8, 16);
+            this.label52.Name = "label52";
+            this.label52.Text = "Z1 (プログラム面)";
+            // 
+            // F3_BoxZ1
+            // 
+            this.F3_BoxZ1.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.F3_BoxZ1.Location = new System.Drawing.Point(130, 13);
+            this.F3_BoxZ1.Name = "F3_BoxZ1";
+            this.F3_BoxZ1.Size = new System.Drawing.Size(55, 19);
+            this.F3_BoxZ1.Text = "0";
+            this.F3_BoxZ1.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.F3_BoxZ1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker);
+            // 
+            // label53
+            // 
+            this.label53.AutoSize = true;
+            this.label53.Location = new System.Drawing.Point(8, 46);
+            this.label53.Name = "label53";
+            this.label53.Text = "Z2";
+            // 
+            // F3_BoxZ2
+            // 
+            this.F3_BoxZ2.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.F3_BoxZ2.Location = new System.Drawing.Point(130, 43);
+            this.F3_BoxZ2.Name = "F3_BoxZ2";
+            this.F3_BoxZ2.Size = new System.Drawing.Size(55, 19);
+            this.F3_BoxZ2.Text = "5";
+            this.F3_BoxZ2.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.F3_BoxZ2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker);
+            // 
+            // label54
+            // 
+            this.label54.AutoSize = true;
+            this.label54.Location = new System.Drawing.Point(8, 76);
+            this.label54.Name = "label54";
+            this.label54.Text = "Z5 (下面)";
+            // 
+            // F3_BoxZ5
+            // 
+            this.F3_BoxZ5.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.F3_BoxZ5.Location = new System.Drawing.Point(130, 73);
+            this.F3_BoxZ5.Name = "F3_BoxZ5";
+            this.F3_BoxZ5.Size = new System.Drawing.Size(55, 19);
+            this.F3_BoxZ5.Text = "10";
+            this.F3_BoxZ5.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.F3_BoxZ5.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker);
+            // 
+            // F3CB_Z5
+            // 
+            this.F3CB_Z5.AutoSize = true;
+            this.F3CB_Z5.Checked = true;
+            this.F3CB_Z5.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.F3CB_Z5.Location = new System.Drawing.Point(10, 110);
+            this.F3CB_Z5.Name = "F3CB_Z5";
+            this.F3CB_Z5.Text = "Z5 下面の軌跡を表示";
+            this.F3CB_Z5.UseVisualStyleBackColor = true;
+            this.F3CB_Z5.CheckedChanged += new System.EventHandler(this.F3CB_Z5_CheckedChanged);
+            // 
+            // F3CB_Axis
+            // 
+            this.F3CB_Axis.AutoSize = true;
+            this.F3CB_Axis.Checked = true;
+            this.F3CB_Axis.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.F3CB_Axis.Location = new System.Drawing.Point(180, 15);
+            this.F3CB_Axis.Name = "F3CB_Axis";
+            this.F3CB_Axis.Text = "軸";
+            this.F3CB_Axis.UseVisualStyleBackColor = true;
+            this.F3CB_Axis.CheckedChanged += new System.EventHandler(this.F3CB_Axis_CheckedChanged);
+            // 
+            // F3StlOpen
+            // 
+            this.F3StlOpen.Location = new System.Drawing.Point(6, 6);
+            this.F3StlOpen.Name = "F3StlOpen";
+            this.F3StlOpen.Size = new System.Drawing.Size(100, 23);
+            this.F3StlOpen.Text = "ファイルを開く";
+            this.F3StlOpen.UseVisualStyleBackColor = true;
+            this.F3StlOpen.Click += new System.EventHandler(this.F3StlOpen_Click);
+            // 
+            // F3StlClearButton
+            // 
+            this.F3StlClearButton.Location = new System.Drawing.Point(112, 6);
+            this.F3StlClearButton.Name = "F3StlClearButton";
+            this.F3StlClearButton.Size = new System.Drawing.Size(60, 23);
+            this.F3StlClearButton.Text = "消去";
+            this.F3StlClearButton.UseVisualStyleBackColor = true;
+            this.F3StlClearButton.Visible = false;
+            this.F3StlClearButton.Click += new System.EventHandler(this.F3StlClearButton_Click);
+            // 
+            // F3_StlName
+            // 
+            this.F3_StlName.AutoSize = true;
+            this.F3_StlName.Location = new System.Drawing.Point(8, 36);
+            this.F3_StlName.Name = "F3_StlName";
+            this.F3_StlName.Text = "*.stl (ドラッグ＆ドロップ対応）";
+            // 
+            // F3SurfaceON
+            // 
+            this.F3SurfaceON.AutoSize = true;
+            this.F3SurfaceON.Checked = true;
+            this.F3SurfaceON.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.F3SurfaceON.Location = new System.Drawing.Point(10, 56);
+            this.F3SurfaceON.Name = "F3SurfaceON";
+            this.F3SurfaceON.Text = "面で表示";
+            this.F3SurfaceON.UseVisualStyleBackColor = true;
+            this.F3SurfaceON.CheckedChanged += new System.EventHandler(this.F3SurfaceON_CheckedChanged);
+            // 
+            // F3CenteringON
+            // 
+            this.F3CenteringON.AutoSize = true;
+            this.F3CenteringON.Checked = true;
+            this.F3CenteringON.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.F3CenteringON.Location = new System.Drawing.Point(110, 56);
+            this.F3CenteringON.Name = "F3CenteringON";
+            this.F3CenteringON.Text = "中心を原点へ";
+            this.F3CenteringON.UseVisualStyleBackColor = true;
+            this.F3CenteringON.CheckedChanged += new System.EventHandler(this.F3CenteringON_CheckedChanged);
+            // 
+            // label55
+            // 
+            this.label55.AutoSize = true;
+            this.label55.Location = new System.Drawing.Point(8, 86);
+            this.label55.Name = "label55";
+            this.label55.Text = "X";
+            // 
+            // F3_Stl_X
+            // 
+            this.F3_Stl_X.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.F3_Stl_X.Location = new System.Drawing.Point(60, 83);
+            this.F3_Stl_X.Name = "F3_Stl_X";
+            this.F3_Stl_X.Size = new System.Drawing.Size(55, 19);
+            this.F3_Stl_X.Text = "0";
+            this.F3_Stl_X.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.F3_Stl_X.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker);
+            this.F3_Stl_X.TextChanged += new System.EventHandler(this.F3_Stl_X_TextChanged);
+            // 
+            // label56
+            // 
+            this.label56.AutoSize = true;
+            this.label56.Location = new System.Drawing.Point(8, 112);
+            this.label56.Name = "label56";
+            this.label56.Text = "Y";
+            // 
+            // F3_Stl_Y
+            // 
+            this.F3_Stl_Y.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.F3_Stl_Y.Location = new System.Drawing.Point(60, 109);
+            this.F3_Stl_Y.Name = "F3_Stl_Y";
+            this.F3_Stl_Y.Size = new System.Drawing.Size(55, 19);
+            this.F3_Stl_Y.Text = "0";
+            this.F3_Stl_Y.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.F3_Stl_Y.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker);
+            this.F3_Stl_Y.TextChanged += new System.EventHandler(this.F3_Stl_X_TextChanged);
+            // 
+            // label57
+            // 
+            this.label57.AutoSize = true;
+            this.label57.Location = new System.Drawing.Point(8, 138);
+            this.label57.Name = "label57";
+            this.label57.Text = "Z";
+            // 
+            // F3_Stl_Z
+            // 
+            this.F3_Stl_Z.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.F3_Stl_Z.Location = new System.Drawing.Point(60, 135);
+            this.F3_Stl_Z.Name = "F3_Stl_Z";
+            this.F3_Stl_Z.Size = new System.Drawing.Size(55, 19);
+            this.F3_Stl_Z.Text = "0";
+            this.F3_Stl_Z.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.F3_Stl_Z.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker);
+            this.F3_Stl_Z.TextChanged += new System.EventHandler(this.F3_Stl_X_TextChanged);
+            // 
+            // label58
+            // 
+            this.label58.AutoSize = true;
+            this.label58.Location = new System.Drawing.Point(130, 86);
+            this.label58.Name = "label58";
+            this.label58.Text = "X角度";
+            // 
+            // F3_Stl_Xa
+            // 
+            this.F3_Stl_Xa.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.F3_Stl_Xa.Location = new System.Drawing.Point(182, 83);
+            this.F3_Stl_Xa.Name = "F3_Stl_Xa";
+            this.F3_Stl_Xa.Size = new System.Drawing.Size(55, 19);
+            this.F3_Stl_Xa.Text = "0";
+            this.F3_Stl_Xa.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.F3_Stl_Xa.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker);
+            this.F3_Stl_Xa.TextChanged += new System.EventHandler(this.F3_Stl_X_TextChanged);
+            // 
+            // label59
+            // 
+            this.label59.AutoSize = true;
+            this.label59.Location = new System.Drawing.Point(130, 112);
+            this.label59.Name = "label59";
+            this.label59.Text = "Y角度";
+            // 
+            // F3_Stl_Ya
+            // 
+            this.F3_Stl_Ya.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.F3_Stl_Ya.Location = new System.Drawing.Point(182, 109);
+            this.F3_Stl_Ya.Name = "F3_Stl_Ya";
+            this.F3_Stl_Ya.Size = new System.Drawing.Size(55, 19);
+            this.F3_Stl_Ya.Text = "0";
+            this.F3_Stl_Ya.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.F3_Stl_Ya.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker);
+            this.F3_Stl_Ya.TextChanged += new System.EventHandler(this.F3_Stl_X_TextChanged);
+            // 
+            // label60
+            // 
+            this.label60.AutoSize = true;
+            this.label60.Location = new System.Drawing.Point(130, 138);
+            this.label60.Name = "label60";
+            this.label60.Text = "Z角度";
+            // 
+            // F3_Stl_Za
+            // 
+            this.F3_Stl_Za.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.F3_Stl_Za.Location = new System.Drawing.Point(182, 135);
+            this.F3_Stl_Za.Name = "F3_Stl_Za";
+            this.F3_Stl_Za.Size = new System.Drawing.Size(55, 19);
+            this.F3_Stl_Za.Text = "0";
+            this.F3_Stl_Za.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.F3_Stl_Za.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker);
+            this.F3_Stl_Za.TextChanged += new System.EventHandler(this.F3_Stl_X_TextChanged);
+            // 
+            // label61
+            // 
+            this.label61.AutoSize = true;
+            this.label61.Location = new System.Drawing.Point(8, 167);
+            this.label61.Name = "label61";
+            this.label61.Text = "倍率";
+            // 
+            // F3_Stl_Zoom
+            // 
+            this.F3_Stl_Zoom.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.F3_Stl_Zoom.Location = new System.Drawing.Point(60, 164);
+            this.F3_Stl_Zoom.Name = "F3_Stl_Zoom";
+            this.F3_Stl_Zoom.Size = new System.Drawing.Size(55, 19);
+            this.F3_Stl_Zoom.Text = "1";
+            this.F3_Stl_Zoom.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.F3_Stl_Zoom.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            this.F3_Stl_Zoom.TextChanged += new System.EventHandler(this.F3_Stl_X_TextChanged);
+            // 
+            // F3StlShiftButton
+            // 
+            this.F3StlShiftButton.Location = new System.Drawing.Point(130, 162);
+            this.F3StlShiftButton.Name = "F3StlShiftButton";
+            this.F3StlShiftButton.Size = new System.Drawing.Size(80, 23);
+            this.F3StlShiftButton.Text = "反映";
+            this.F3StlShiftButton.UseVisualStyleBackColor = true;
+            this.F3StlShiftButton.Visible = false;
+            this.F3StlShiftButton.Click += new System.EventHandler(this.F3StlShiftButton_Click);
+            // 
+            // F3PlaneON
+            // 
+            this.F3PlaneON.AutoSize = true;
+            this.F3PlaneON.Location = new System.Drawing.Point(10, 194);
+            this.F3PlaneON.Name = "F3PlaneON";
+            this.F3PlaneON.Text = "断面 (平面 AX+BY+CZ+D=0)";
+            this.F3PlaneON.UseVisualStyleBackColor = true;
+            this.F3PlaneON.CheckedChanged += new System.EventHandler(this.F3PlaneON_CheckedChanged);
+            // 
+            // label62
+            // 
+            this.label62.AutoSize = true;
+            this.label62.Location = new System.Drawing.Point(6, 20);
+            this.label62.Name = "label62";
+            this.label62.Text = "A";
+            // 
+            // F3_Stl_PA
+            // 
+            this.F3_Stl_PA.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.F3_Stl_PA.Location = new System.Drawing.Point(20, 17);
+            this.F3_Stl_PA.Name = "F3_Stl_PA";
+            this.F3_Stl_PA.Size = new System.Drawing.Size(40, 19);
+            this.F3_Stl_PA.Text = "";
+            this.F3_Stl_PA.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.F3_Stl_PA.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker);
+            this.F3_Stl_PA.TextChanged += new System.EventHandler(this.F3_Stl_PA_TextChanged);
+            // 
+            // label63
+            // 
+            this.label63.AutoSize = true;
+            this.label63.Location = new System.Drawing.Point(64, 20);
+            this.label63.Name = "label63";
+            this.label63.Text = "B";
+            // 
+            // F3_Stl_PB
+            // 
+            this.F3_Stl_PB.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.F3_Stl_PB.Location = new System.Drawing.Point(78, 17);
+            this.F3_Stl_PB.Name = "F3_Stl_PB";
+            this.F3_Stl_PB.Size = new System.Drawing.Size(40, 19);
+            this.F3_Stl_PB.Text = "";
+            this.F3_Stl_PB.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.F3_Stl_PB.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker);
+            this.F3_Stl_PB.TextChanged += new System.EventHandler(this.F3_Stl_PA_TextChanged);
+            // 
+            // label64
+            // 
+            this.label64.AutoSize = true;
+            this.label64.Location = new System.Drawing.Point(122, 20);
+            this.label64.Name = "label64";
+            this.label64.Text = "C";
+            // 
+            // F3_Stl_PC
+            // 
+            this.F3_Stl_PC.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.F3_Stl_PC.Location = new System.Drawing.Point(136, 17);
+            this.F3_Stl_PC.Name = "F3_Stl_PC";
+            this.F3_Stl_PC.Size = new System.Drawing.Size(40, 19);
+            this.F3_Stl_PC.Text = "";
+            this.F3_Stl_PC.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.F3_Stl_PC.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker);
+            this.F3_Stl_PC.TextChanged += new System.EventHandler(this.F3_Stl_PA_TextChanged);
+            // 
+            // label65
+            // 
+            this.label65.AutoSize = true;
+            this.label65.Location = new System.Drawing.Point(180, 20);
+            this.label65.Name = "label65";
+            this.label65.Text = "D";
+            // 
+            // F3_Stl_PD
+            // 
+            this.F3_Stl_PD.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.F3_Stl_PD.Location = new System.Drawing.Point(194, 17);
+            this.F3_Stl_PD.Name = "F3_Stl_PD";
+            this.F3_Stl_PD.Size = new System.Drawing.Size(40, 19);
+            this.F3_Stl_PD.Text = "";
+            this.F3_Stl_PD.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.F3_Stl_PD.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker);
+            this.F3_Stl_PD.TextChanged += new System.EventHandler(this.F3_Stl_PA_TextChanged);
+            // 
+            // groupBoxPlaneON
+            // 
+            this.groupBoxPlaneON.Controls.Add(this.label62);
+            this.groupBoxPlaneON.Controls.Add(this.F3_Stl_PA);
+            this.groupBoxPlaneON.Controls.Add(this.label63);
+            this.groupBoxPlaneON.Controls.Add(this.F3_Stl_PB);
+            this.groupBoxPlaneON.Controls.Add(this.label64);
+            this.groupBoxPlaneON.Controls.Add(this.F3_Stl_PC);
+            this.groupBoxPlaneON.Controls.Add(this.label65);
+            this.groupBoxPlaneON.Controls.Add(this.F3_Stl_PD);
+            this.groupBoxPlaneON.Location = new System.Drawing.Point(6, 216);
+            this.groupBoxPlaneON.Name = "groupBoxPlaneON";
+            this.groupBoxPlaneON.Size = new System.Drawing.Size(240, 46);
+            this.groupBoxPlaneON.TabStop = false;
+            this.groupBoxPlaneON.Text = "断面の係数";
+            this.groupBoxPlaneON.Visible = false;
+            // 
+            // Tab07
+            // 
+            this.Tab07.Controls.Add(this.label31);
+            this.Tab07.Controls.Add(this.F3_BoxH01);
+            this.Tab07.Controls.Add(this.label32);
+            this.Tab07.Controls.Add(this.F3_BoxH02);
+            this.Tab07.Controls.Add(this.label33);
+            this.Tab07.Controls.Add(this.F3_BoxH03);
+            this.Tab07.Controls.Add(this.label34);
+            this.Tab07.Controls.Add(this.F3_BoxH04);
+            this.Tab07.Controls.Add(this.label35);
+            this.Tab07.Controls.Add(this.F3_BoxH05);
+            this.Tab07.Controls.Add(this.label36);
+            this.Tab07.Controls.Add(this.F3_BoxH06);
+            this.Tab07.Controls.Add(this.label37);
+            this.Tab07.Controls.Add(this.F3_BoxH07);
+            this.Tab07.Controls.Add(this.label38);
+            this.Tab07.Controls.Add(this.F3_BoxH08);
+            this.Tab07.Controls.Add(this.label39);
+            this.Tab07.Controls.Add(this.F3_BoxH09);
+            this.Tab07.Controls.Add(this.label40);
+            this.Tab07.Controls.Add(this.F3_BoxH10);
+            this.Tab07.Controls.Add(this.label41);
+            this.Tab07.Controls.Add(this.F3_BoxH11);
+            this.Tab07.Controls.Add(this.label42);
+            this.Tab07.Controls.Add(this.F3_BoxH12);
+            this.Tab07.Controls.Add(this.label43);
+            this.Tab07.Controls.Add(this.F3_BoxH13);
+            this.Tab07.Controls.Add(this.label44);
+            this.Tab07.Controls.Add(this.F3_BoxH14);
+            this.Tab07.Controls.Add(this.label45);
+            this.Tab07.Controls.Add(this.F3_BoxH15);
+            this.Tab07.Controls.Add(this.label46);
+            this.Tab07.Controls.Add(this.F3_BoxH16);
+            this.Tab07.Controls.Add(this.label47);
+            this.Tab07.Controls.Add(this.F3_BoxH17);
+            this.Tab07.Controls.Add(this.label48);
+            this.Tab07.Controls.Add(this.F3_BoxH18);
+            this.Tab07.Controls.Add(this.label49);
+            this.Tab07.Controls.Add(this.F3_BoxH19);
+            this.Tab07.Controls.Add(this.label50);
+            this.Tab07.Controls.Add(this.F3_BoxH20);
+            this.Tab07.Controls.Add(this.label51);
+            this.Tab07.Location = new System.Drawing.Point(4, 22);
+            this.Tab07.Name = "Tab07";
+            this.Tab07.Padding = new System.Windows.Forms.Padding(3);
+            this.Tab07.Size = new System.Drawing.Size(252, 311);
+            this.Tab07.TabIndex = 2;
+            this.Tab07.Text = "H";
+            this.Tab07.UseVisualStyleBackColor = true;
+            // 
+            // Tab08
+            // 
+            this.Tab08.Controls.Add(this.label52);
+            this.Tab08.Controls.Add(this.F3_BoxZ1);
+            this.Tab08.Controls.Add(this.label53);
+            this.Tab08.Controls.Add(this.F3_BoxZ2);
+            this.Tab08.Controls.Add(this.label54);
+            this.Tab08.Controls.Add(this.F3_BoxZ5);
+            this.Tab08.Controls.Add(this.F3CB_Z5);
+            this.Tab08.Location = new System.Drawing.Point(4, 22);
+            this.Tab08.Name = "Tab08";
+            this.Tab08.Padding = new System.Windows.Forms.Padding(3);
+            this.Tab08.Size = new System.Drawing.Size(252, 311);
+            this.Tab08.TabIndex = 3;
+            this.Tab08.Text = "Z";
+            this.Tab08.UseVisualStyleBackColor = true;
+            // 
+            // tabSTL
+            // 
+            this.tabSTL.Controls.Add(this.F3StlOpen);
+            this.tabSTL.Controls.Add(this.F3StlClearButton);
+            this.tabSTL.Controls.Add(this.F3_StlName);
+            this.tabSTL.Controls.Add(this.F3SurfaceON);
+            this.tabSTL.Controls.Add(this.F3CenteringON);
+            this.tabSTL.Controls.Add(this.label55);
+            this.tabSTL.Controls.Add(this.F3_Stl_X);
+            this.tabSTL.Controls.Add(this.label56);
+            this.tabSTL.Controls.Add(this.F3_Stl_Y);
+            this.tabSTL.Controls.Add(this.label57);
+            this.tabSTL.Controls.Add(this.F3_Stl_Z);
+            this.tabSTL.Controls.Add(this.label58);
+            this.tabSTL.Controls.Add(this.F3_Stl_Xa);
+            this.tabSTL.Controls.Add(this.label59);
+            this.tabSTL.Controls.Add(this.F3_Stl_Ya);
+            this.tabSTL.Controls.Add(this.label60);
+            this.tabSTL.Controls.Add(this.F3_Stl_Za);
+            this.tabSTL.Controls.Add(this.label61);
+            this.tabSTL.Controls.Add(this.F3_Stl_Zoom);
+            this.tabSTL.Controls.Add(this.F3StlShiftButton);
+            this.tabSTL.Controls.Add(this.F3PlaneON);
+            this.tabSTL.Controls.Add(this.groupBoxPlaneON);
+            this.tabSTL.Location = new System.Drawing.Point(4, 22);
+            this.tabSTL.Name = "tabSTL";
+            this.tabSTL.Padding = new System.Windows.Forms.Padding(3);
+            this.tabSTL.Size = new System.Drawing.Size(252, 311);
+            this.tabSTL.TabIndex = 8;
+            this.tabSTL.Text = "STL";
+            this.tabSTL.UseVisualStyleBackColor = true;
+            this.tabSTL.AllowDrop = true;
+            this.tabSTL.DragDrop += new System.Windows.Forms.DragEventHandler(this.tabSTL_DragDrop);
+            this.tabSTL.DragEnter += new System.Windows.Forms.DragEventHandler(this.tabSTL_DragEnter);
             // 
             // openFileDialog3
             // 

@@ -192,6 +192,92 @@ namespace NCx2N
         private Label F3DxMkL_XY;
         private SaveFileDialog saveFileDialog3;
         private Label label25;
+        private Label label31;
+        private TextBox F3_BoxH01;
+        private Label label32;
+        private TextBox F3_BoxH02;
+        private Label label33;
+        private TextBox F3_BoxH03;
+        private Label label34;
+        private TextBox F3_BoxH04;
+        private Label label35;
+        private TextBox F3_BoxH05;
+        private Label label36;
+        private TextBox F3_BoxH06;
+        private Label label37;
+        private TextBox F3_BoxH07;
+        private Label label38;
+        private TextBox F3_BoxH08;
+        private Label label39;
+        private TextBox F3_BoxH09;
+        private Label label40;
+        private TextBox F3_BoxH10;
+        private Label label41;
+        public TextBox F3_BoxH11;
+        private Label label42;
+        private TextBox F3_BoxH12;
+        private Label label43;
+        private TextBox F3_BoxH13;
+        private Label label44;
+        private TextBox F3_BoxH14;
+        private Label label45;
+        private TextBox F3_BoxH15;
+        private Label label46;
+        private TextBox F3_BoxH16;
+        private Label label47;
+        private TextBox F3_BoxH17;
+        private Label label48;
+        private TextBox F3_BoxH18;
+        private Label label49;
+        private TextBox F3_BoxH19;
+        private Label label50;
+        private TextBox F3_BoxH20;
+        private Label label51;
+        private Label label52;
+        private TextBox F3_BoxZ1;
+        private Label label53;
+        private TextBox F3_BoxZ2;
+        private Label label54;
+        private TextBox F3_BoxZ5;
+        private CheckBox F3CB_Z5;
+        private CheckBox F3CB_Axis;
+        private Button F3StlOpen;
+        private Button F3StlClearButton;
+        private Label F3_StlName;
+        private CheckBox F3SurfaceON;
+        private CheckBox F3CenteringON;
+        private Label label55;
+        private TextBox F3_Stl_X;
+        private Label label56;
+        private TextBox F3_Stl_Y;
+        private Label label57;
+        private TextBox F3_Stl_Z;
+        private Label label58;
+        private TextBox F3_Stl_Xa;
+        private Label label59;
+        private TextBox F3_Stl_Ya;
+        private Label label60;
+        private TextBox F3_Stl_Za;
+        private Label label61;
+        private TextBox F3_Stl_Zoom;
+        private Button F3StlShiftButton;
+        private CheckBox F3PlaneON;
+        private GroupBox groupBoxPlaneON;
+        private Label label62;
+        private TextBox F3_Stl_PA;
+        private Label label63;
+        private TextBox F3_Stl_PB;
+        private Label label64;
+        private TextBox F3_Stl_PC;
+        private Label label65;
+        private TextBox F3_Stl_PD;
+        private TabPage Tab07;
+        private TabPage Tab08;
+        private TabPage tabSTL;
+        /// <summary>
+        /// The STL file chosen on the STL page; Form2 loads the model from it.
+        /// </summary>
+        public string sFileName4 = "";
 
         /// <summary>
         /// Holds the file name chosen in the open dialog; it starts empty until a file is picked.
@@ -275,36 +361,40 @@ namespace NCx2N
 
             //ToolGraphic
             string[] spResult;
-            // This array is replaced at once by the result of Split, so its size of 22 does not
-            // limit or pad the parsed fields.
-            spResult = new string[22];
-            // The saved string must hold at least 22 space-separated fields, one per box, or the
-            // indexing below throws IndexOutOfRangeException; a single space between values
-            // matters, since two spaces yield an empty field and shift every later box. Tool 1
-            // takes only H and Z, tools 2 to 6 take H, X, Y and Z, giving 2 + 5 × 4 = 22.
-            spResult = Properties.Settings.Default.D_F3tB_OrHXYZ.Split(' ');
+            // This array is replaced at once by the result of Split, so its size does not limit or
+            // pad the parsed fields.
+            spResult = new string[16];
+            // Read back in the layout Form3_Deactivate saves: the first H number alone, then an H,
+            // X, Y triple for entries 2 to 6, giving 1 + 5 × 3 = 16 fields. A single space between
+            // values matters, since two spaces yield an empty field and shift every later box.
+            // The Z boxes are not saved and keep their designer values.
+            spResult = Properties.Settings.Default.D_F3tB_OrHXY.Split(' ');
             F3tB_OrH1.Text = spResult[0];
-            F3tB_OrZ1.Text = spResult[1];
-            F3tB_OrH2.Text = spResult[2];
-            F3tB_OrX2.Text = spResult[3];
-            F3tB_OrY2.Text = spResult[4];
-            F3tB_OrZ2.Text = spResult[5];
-            F3tB_OrH3.Text = spResult[6];
-            F3tB_OrX3.Text = spResult[7];
-            F3tB_OrY3.Text = spResult[8];
-            F3tB_OrZ3.Text = spResult[9];
-            F3tB_OrH4.Text = spResult[10];
-            F3tB_OrX4.Text = spResult[11];
-            F3tB_OrY4.Text = spResult[12];
-            F3tB_OrZ4.Text = spResult[13];
-            F3tB_OrH5.Text = spResult[14];
-            F3tB_OrX5.Text = spResult[15];
-            F3tB_OrY5.Text = spResult[16];
-            F3tB_OrZ5.Text = spResult[17];
-            F3tB_OrH6.Text = spResult[18];
-            F3tB_OrX6.Text = spResult[19];
-            F3tB_OrY6.Text = spResult[20];
-            F3tB_OrZ6.Text = spResult[21];
+            F3tB_OrH2.Text = spResult[1];
+            F3tB_OrX2.Text = spResult[2];
+            F3tB_OrY2.Text = spResult[3];
+            F3tB_OrH3.Text = spResult[4];
+            F3tB_OrX3.Text = spResult[5];
+            F3tB_OrY3.Text = spResult[6];
+            F3tB_OrH4.Text = spResult[7];
+            F3tB_OrX4.Text = spResult[8];
+            F3tB_OrY4.Text = spResult[9];
+            F3tB_OrH5.Text = spResult[10];
+            F3tB_OrX5.Text = spResult[11];
+            F3tB_OrY5.Text = spResult[12];
+            F3tB_OrH6.Text = spResult[13];
+            F3tB_OrX6.Text = spResult[14];
+            F3tB_OrY6.Text = spResult[15];
+
+            //Wire offsets H01-H20 and the Z planes, as Form3_Deactivate saves them
+            string[] spH = Properties.Settings.Default.D_F3TB_H.Split(' ');
+            TextBox[] boxH = { F3_BoxH01, F3_BoxH02, F3_BoxH03, F3_BoxH04, F3_BoxH05, F3_BoxH06, F3_BoxH07, F3_BoxH08, F3_BoxH09, F3_BoxH10,
+                               F3_BoxH11, F3_BoxH12, F3_BoxH13, F3_BoxH14, F3_BoxH15, F3_BoxH16, F3_BoxH17, F3_BoxH18, F3_BoxH19, F3_BoxH20 };
+            for (int h = 0; h < boxH.Length && h < spH.Length; h++) boxH[h].Text = spH[h];
+            F3_BoxZ1.Text = Properties.Settings.Default.D_F3_BoxZ1;
+            F3_BoxZ2.Text = Properties.Settings.Default.D_F3_BoxZ2;
+            F3_BoxZ5.Text = Properties.Settings.Default.D_F3_BoxZ5;
+            F3CB_Z5.Checked = Properties.Settings.Default.D_F3CB_Z5;
 
             //OffsetData
             string[] sp1 = new string[4];
@@ -440,6 +530,25 @@ namespace NCx2N
             F3DxMkG01Z_Layer.Text = Properties.Settings.Default.D_F3DxMkG01Z_Layer;
             F3DxMkG00XY_Layer.Text = Properties.Settings.Default.D_F3DxMkG00XY_Layer;
             F3DxMkG00Z_Layer.Text = Properties.Settings.Default.D_F3DxMkG00Z_Layer;
+
+            //STL
+            F3SurfaceON.Checked = Properties.Settings.Default.D_PolygonModeLine;
+            F3CenteringON.Checked = Properties.Settings.Default.D_stlCenteringON;
+            F3PlaneON.Checked = Properties.Settings.Default.D_stlPlaneON;
+            F3_Stl_X.Text = Properties.Settings.Default.D_StlX.ToString();
+            F3_Stl_Y.Text = Properties.Settings.Default.D_StlY.ToString();
+            F3_Stl_Z.Text = Properties.Settings.Default.D_StlZ.ToString();
+            F3_Stl_Xa.Text = Properties.Settings.Default.D_StlXa.ToString();
+            F3_Stl_Ya.Text = Properties.Settings.Default.D_StlYa.ToString();
+            F3_Stl_Za.Text = Properties.Settings.Default.D_StlZa.ToString();
+            F3_Stl_Zoom.Text = Properties.Settings.Default.D_F3_Stl_Zoom.ToString();
+            // The plane boxes start empty, so each assignment below stops the shared handler at
+            // the next empty box and no saved coefficient is overwritten before it is restored.
+            F3_Stl_PA.Text = Properties.Settings.Default.D_StlPA.ToString();
+            F3_Stl_PB.Text = Properties.Settings.Default.D_StlPB.ToString();
+            F3_Stl_PC.Text = Properties.Settings.Default.D_StlPC.ToString();
+            F3_Stl_PD.Text = Properties.Settings.Default.D_StlPD.ToString();
+            F3StlShiftButton.Visible = false;
         }
     }
 }

@@ -163,15 +163,5 @@ namespace NCx2N
             }
         }
 
-        /// <summary>
-        /// A class rather than a struct, so triangles are shared by reference. Only the three
-        /// vertices are kept, with no normal.
-        /// </summary>
-        private class STLTriangle
-        {
-            public Vector3 v1;
-            public Vector3 v2;
-            public Vector3 v3;
-        }
     }
 }

@@ -57,13 +57,6 @@ namespace NCx2N
         public Color UpDownLINE = Color.FromArgb(255, 255, 255);    //White
         public Color G41G42YellowL = Color.FromArgb(205, 205, 000);
         public Color G41G42YellowD = Color.FromArgb(127, 127, 051);
-        private List<STLTriangle> stlTriangles = new List<STLTriangle>();//20180811
-        public float STLminX = 0;
-        public float STLmaxX = 0;
-        public float STLminY = 0;
-        public float STLmaxY = 0;
-        public float STLminZ = 0;
-        public float STLmaxZ = 0;
         public static bool F2chenge;
         public static bool F3chenge;
         public float OffsetDiameter = 0;

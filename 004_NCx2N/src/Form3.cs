@@ -115,6 +115,8 @@ namespace NCx2N
             Properties.Settings.Default.D_PolygonModeLine = F3SurfaceON.Checked;
             Properties.Settings.Default.D_stlCenteringON = F3CenteringON.Checked;
             Properties.Settings.Default.Save();
+            // The drawing settings may have changed, so the Tester redraws when it is activated.
+            Form2.F2chenge = true;
             Form2.F3Graphic();
         }
 

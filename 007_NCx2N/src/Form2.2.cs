@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using OpenTK;
@@ -10,6 +11,217 @@ namespace NCx2N
 {
     public partial class Form2 : Form
     {
+        /// <summary>
+        /// Draws the loaded model each frame. The load and transform run only once per change,
+        /// because the settings flags are consumed here: a flag is reset to false before its work
+        /// is done. Both flags are tested in the same pass, so a clear requested alongside a load
+        /// empties the freshly loaded model.
+        /// </summary>
+        private void DrawSTL()
+        {
+            if (form3.sFileName4 == "")
+                return;
+
+            if (Properties.Settings.Default.D_StlChange)
+            {
+                Properties.Settings.Default.D_StlChange = false;
+                // NormalizeSTL transforms the triangles in place, so it has to run right after a
+                // fresh load. Running it again would stack the rotation, zoom and offset onto
+                // already transformed vertices.
+                LoadBinarySTL(form3.sFileName4);
+                NormalizeSTL(); // 法線を正規化
+            }
+
+            if (Properties.Settings.Default.D_StlClear)
+            {
+                Properties.Settings.Default.D_StlClear = false;
+                stlTriangles.Clear();
+                return;
+            }
+
+            // Wireframe is used when this setting is false. The matching test after drawing
+            // restores fill mode, so both tests must stay identical or the mode leaks into later
+            // drawing.
+            if (!Properties.Settings.Default.D_PolygonModeLine)
+                GL.PolygonMode(MaterialFace.FrontAndBack, PolygonMode.Line);
+
+            if (Properties.Settings.Default.D_stlPlaneON)
+            {
+                // The plane's D term is scaled by 0.01 to match the model vertices, which
+                // NormalizeSTL scales by 0.01. A D setting of 500 cuts at 5.0 scene units.
+                double[] equation = new double[] { Properties.Settings.Default.D_StlPA, Properties.Settings.Default.D_StlPB, Properties.Settings.Default.D_StlPC, Properties.Settings.Default.D_StlPD * 0.01f};
+                GL.Enable(EnableCap.ClipPlane0);
+                GL.ClipPlane(ClipPlaneName.ClipPlane0, equation);
+            }
+
+            // 光源設定
+            GL.Enable(EnableCap.DepthTest);
+            GL.Enable(EnableCap.Lighting);
+            GL.Enable(EnableCap.Light0);
+            // The light sits on the viewer side at the same 10/zoom depth that MouseToWorld adds
+            // back. At zoom 2 this is 5 units.
+            float lightDistance = 10f / zoom;
+            float[] lightPos = { 0f, 0f, lightDistance, 1f }; // 光源の位置 - カメラの位置
+            GL.Light(LightName.Light0, LightParameter.Position, lightPos);
+            GL.Enable(EnableCap.ColorMaterial);
+            GL.Enable(EnableCap.Normalize);
+            GL.Color3(0.7f, 0.7f, 0.7f);
+
+            // 描画
+            GL.Begin(BeginMode.Triangles);
+            // Normals come from the vertex winding, not the file. The loader discards the stored
+            // normal, so a model with reversed winding is lit from the wrong side.
+            foreach (var tri in stlTriangles)
+            {
+                // v1 , v2 , v3 の順で反時計周りかどうかで表面を決定する 時計回りは隠面削除
+                var normal = Vector3.Cross(tri.v2 - tri.v1, tri.v3 - tri.v1);
+                normal.Normalize();
+                GL.Normal3(normal);
+
+                GL.Vertex3(tri.v1);
+                GL.Vertex3(tri.v2);
+                GL.Vertex3(tri.v3);
+            }
+            GL.End();
+
+            if (!Properties.Settings.Default.D_PolygonModeLine)
+                GL.PolygonMode(MaterialFace.FrontAndBack, PolygonMode.Fill);
+
+            if (Properties.Settings.Default.D_stlPlaneON)
+                GL.Disable(EnableCap.ClipPlane0);
+
+            GL.Disable(EnableCap.Lighting);
+        }
+
+        /// <summary>
+        /// Reads only the binary layout: an 80-byte header, a uint32 count, then 50 bytes per
+        /// triangle (a 12-byte normal, three 12-byte vertices, a 2-byte attribute). A count of N
+        /// needs 84 + 50·N bytes. A shorter file makes BinaryReader throw at end of stream, after
+        /// the list has already been cleared.
+        /// </summary>
+        private void LoadBinarySTL(String file)
+        {
+            // The previous model is dropped even if the read below fails.
+            stlTriangles.Clear();
+
+            using (var reader = new BinaryReader(File.Open(file, FileMode.Open)))
+            {
+                reader.ReadBytes(80);
+                uint triangleCount = reader.ReadUInt32();
+
+                for (int i = 0; i < triangleCount; i++)
+                {
+                    // The stored normal is skipped; DrawSTL recomputes normals from the vertices.
+                    reader.ReadSingle();
+                    reader.ReadSingle();
+                    reader.ReadSingle();
+
+                    var tri = new STLTriangle();
+                    tri.v1 = new Vector3(reader.ReadSingle(), reader.ReadSingle(), reader.ReadSingle());
+                    tri.v2 = new Vector3(reader.ReadSingle(), reader.ReadSingle(), reader.ReadSingle());
+                    tri.v3 = new Vector3(reader.ReadSingle(), reader.ReadSingle(), reader.ReadSingle());
+                    stlTriangles.Add(tri);
+                    reader.ReadUInt16(); // Attribute byte count
+                }
+            }
+        }
+
+        /// <summary>
+        /// Returns the centre of the axis-aligned bounding box, not the vertex average. For X
+        /// spanning -10..30 the result is 10. It is reached only with a non-empty list, because
+        /// NormalizeSTL returns early on an empty one.
+        /// </summary>
+        private Vector3 GetSTLCenter()
+        {
+            float minX = float.MaxValue, minY = float.MaxValue, minZ = float.MaxValue;
+            float maxX = float.MinValue, maxY = float.MinValue, maxZ = float.MinValue;
+
+            foreach (var tri in stlTriangles)
+            {
+                Vector3[] verts = { tri.v1, tri.v2, tri.v3 };
+                foreach (var v in verts)
+                {
+                    if (v.X < minX) minX = v.X;
+                    if (v.Y < minY) minY = v.Y;
+                    if (v.Z < minZ) minZ = v.Z;
+                    if (v.X > maxX) maxX = v.X;
+                    if (v.Y > maxY) maxY = v.Y;
+                    if (v.Z > maxZ) maxZ = v.Z;
+                }
+            }
+
+            return new Vector3((minX + maxX) * 0.5f, (minY + maxY) * 0.5f, (minZ + maxZ) * 0.5f);
+        }
+
+        /// <summary>
+        /// Order per vertex: subtract the centre, rotate about the origin, multiply by zoom, add
+        /// the offset, then scale everything by 0.01. For example, x=110, centre 10, no rotation,
+        /// zoom 2, offset 50 gives (100·2+50)·0.01 = 2.5. The offset is not multiplied by zoom.
+        /// STLTriangle must be a class, because assigning tri.v1 inside the foreach compiles only
+        /// for a reference type.
+        /// </summary>
+        public void NormalizeSTL()
+        {
+            if (stlTriangles.Count == 0) return;
+
+            Vector3 center = Vector3.Zero;
+            if (Properties.Settings.Default.D_stlCenteringON)
+                center = GetSTLCenter();
+
+            // 平行移動ベクトル
+            Vector3 offset = new Vector3(Properties.Settings.Default.D_StlX,
+                                         Properties.Settings.Default.D_StlY,
+                                         Properties.Settings.Default.D_StlZ);
+
+            float xAngl = MathHelper.DegreesToRadians(Properties.Settings.Default.D_StlXa);
+            float yAngl = MathHelper.DegreesToRadians(Properties.Settings.Default.D_StlYa);
+            float zAngl = MathHelper.DegreesToRadians(Properties.Settings.Default.D_StlZa);
+
+            // 回転行列をそれぞれ作成
+            Matrix4 rotX = Matrix4.CreateRotationX(xAngl);
+            Matrix4 rotY = Matrix4.CreateRotationY(yAngl);
+            Matrix4 rotZ = Matrix4.CreateRotationZ(zAngl);
+
+            // 合成回転行列（Z * Y * X の順で適用）
+            Matrix4 rotationMatrix = rotZ * rotY * rotX;
+
+            // 拡大縮小
+            float zoom = Properties.Settings.Default.D_F3_Stl_Zoom;
+
+            foreach (var tri in stlTriangles)
+            {
+                // 回転（原点中心に回す）→ オフセット付きスケーリング
+                tri.v1 = Vector3.TransformPosition(tri.v1 - center, rotationMatrix);
+                tri.v2 = Vector3.TransformPosition(tri.v2 - center, rotationMatrix);
+                tri.v3 = Vector3.TransformPosition(tri.v3 - center, rotationMatrix);
+
+                tri.v1 = (tri.v1 * zoom + offset) * 0.01f;
+                tri.v2 = (tri.v2 * zoom + offset) * 0.01f;
+                tri.v3 = (tri.v3 * zoom + offset) * 0.01f;
+            }
+        
+            // 初期化
+            STLminX = float.MaxValue;
+            STLmaxX = float.MinValue;
+            STLminY = float.MaxValue;
+            STLmaxY = float.MinValue;
+            STLminZ = float.MaxValue;
+            STLmaxZ = float.MinValue;
+
+            foreach (var tri in stlTriangles)
+            {
+                // 各頂点（v1, v2, v3）の最小最大をそれぞれ比較更新
+                STLminX = Math.Min(STLminX, Math.Min(tri.v1.X, Math.Min(tri.v2.X, tri.v3.X)));
+                STLmaxX = Math.Max(STLmaxX, Math.Max(tri.v1.X, Math.Max(tri.v2.X, tri.v3.X)));
+
+                STLminY = Math.Min(STLminY, Math.Min(tri.v1.Y, Math.Min(tri.v2.Y, tri.v3.Y)));
+                STLmaxY = Math.Max(STLmaxY, Math.Max(tri.v1.Y, Math.Max(tri.v2.Y, tri.v3.Y)));
+
+                STLminZ = Math.Min(STLminZ, Math.Min(tri.v1.Z, Math.Min(tri.v2.Z, tri.v3.Z)));
+                STLmaxZ = Math.Max(STLmaxZ, Math.Max(tri.v1.Z, Math.Max(tri.v2.Z, tri.v3.Z)));
+            }
+        }
+
         #region F2NCViewform2
         private void GlControl1_KeyDown(object sender, KeyEventArgs e)
         {

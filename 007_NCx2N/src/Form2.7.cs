@@ -1,3 +1,4 @@
+using OpenTK;
 using System.Windows.Forms;
 
 namespace NCx2N
@@ -27,6 +28,17 @@ namespace NCx2N
                 components.Dispose();
             }
             base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// A class rather than a struct, so triangles are shared by reference. Only the three
+        /// vertices are kept, with no normal.
+        /// </summary>
+        private class STLTriangle
+        {
+            public Vector3 v1;
+            public Vector3 v2;
+            public Vector3 v3;
         }
     }
 }

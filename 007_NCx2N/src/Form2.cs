@@ -1,6 +1,7 @@
 using OpenTK;
 using OpenTK.Graphics.OpenGL;
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -70,6 +71,13 @@ namespace NCx2N
         public string Dxf_XYZ_text = "";   // DXF出力用バッファー
         public int DXF_IntGyouCnt = 0;     // 行数
         private int iQuick = 1;
+        private List<STLTriangle> stlTriangles = new List<STLTriangle>();//20180811
+        public float STLminX = 0;
+        public float STLmaxX = 0;
+        public float STLminY = 0;
+        public float STLmaxY = 0;
+        public float STLminZ = 0;
+        public float STLmaxZ = 0;
         private System.ComponentModel.IContainer components = null;
 
         private OpenTK.GLControl glControl1;
