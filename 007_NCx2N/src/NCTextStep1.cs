@@ -124,7 +124,7 @@ namespace NCx2N {
                 if (c.StartsWith("/")) c = Properties.Settings.Default.D_F5checkBoxSlash ? "" : c.Substring(1).Trim();
                 if (c == "%") c = "";
                 clean[i] = c;
-                Match m = Regex.Match(c, @"^L(\d+)$");
+                Match m = Regex.Match(c, @"^L([0-9]+)$");
                 if (m.Success) {
                     if (mainEnd == lines.Length) mainEnd = i;
                     int number;
@@ -149,7 +149,7 @@ namespace NCx2N {
                 if (Form1.errorMessageNum == 9988) return;
                 if (clean[pc] == "") { pc++; continue; }
                 // 次のプログラム番号に入れば、そのプログラムは終わり
-                if (Regex.IsMatch(clean[pc], @"^L\d+$")) {
+                if (Regex.IsMatch(clean[pc], @"^L[0-9]+$")) {
                     if (frames.Count == 1) break;
                     pc = Return(pc);
                     continue;
@@ -171,9 +171,9 @@ namespace NCx2N {
         void FirstXY(int count) {
             bool foundX = false, foundY = false;
             for (int i = 0; i < count && i < mainEnd && !(foundX && foundY); i++) {
-                Match mx = Regex.Match(clean[i], @"(?<![A-Z])X\s*([-+]?(\d+\.?\d*|\.\d+))");
-                Match my = Regex.Match(clean[i], @"(?<![A-Z])Y\s*([-+]?(\d+\.?\d*|\.\d+))");
-                if (Regex.IsMatch(clean[i], @"G0*4(?!\d)")) continue;   // ドウェルの X は時間
+                Match mx = Regex.Match(clean[i], @"(?<![A-Z])X\s*([-+]?([0-9]+\.?[0-9]*|\.[0-9]+))");
+                Match my = Regex.Match(clean[i], @"(?<![A-Z])Y\s*([-+]?([0-9]+\.?[0-9]*|\.[0-9]+))");
+                if (Regex.IsMatch(clean[i], @"G0*4(?![0-9])")) continue;   // ドウェルの X は時間
                 if (!foundX && mx.Success) { posX = double.Parse(mx.Groups[1].Value, CultureInfo.InvariantCulture); foundX = true; }
                 if (!foundY && my.Success) { posY = double.Parse(my.Groups[1].Value, CultureInfo.InvariantCulture); foundY = true; }
             }
@@ -204,16 +204,16 @@ namespace NCx2N {
                 char ch = line[i];
                 if (ch == ' ' || ch == '\t') { i++; continue; }
                 if (ch > '~') { Vocabulary(ch.ToString(), "?"); err = 7001; return list; }
-                if (char.IsDigit(ch) || ch == '.') {
+                if (IsDigit(ch) || ch == '.') {
                     string number = ReadNumber(line, ref i);
                     if (number == null) { Vocabulary(line.Substring(i), "NUM"); err = 8001; return list; }
                     list.Add(new Tok { k = K.Num, s = number, v = double.Parse(number, CultureInfo.InvariantCulture) });
                     Vocabulary(number, "NUM");
                 } else if (ch == '#') {
                     i++;
-                    if (i < line.Length && char.IsDigit(line[i])) {
+                    if (i < line.Length && IsDigit(line[i])) {
                         int start = i;
-                        while (i < line.Length && char.IsDigit(line[i])) i++;
+                        while (i < line.Length && IsDigit(line[i])) i++;
                         if (i < line.Length && line[i] == '.') { Vocabulary(line.Substring(start - 1, i - start + 2), "?"); err = 8001; return list; }
                         int number = int.Parse(line.Substring(start, i - start));
                         list.Add(new Tok { k = K.Var, s = "#" + number, v = number });
@@ -243,7 +243,7 @@ namespace NCx2N {
                     char next = j < line.Length ? line[j] : '\0';
                     char after = j + 1 < line.Length ? line[j + 1] : '\0';
                     if (next == '=') { Vocabulary(word + "=", "NC="); err = 3; return list; }
-                    if (char.IsDigit(next) || next == '.' || ((next == '-' || next == '+') && (char.IsDigit(after) || after == '.'))) {
+                    if (IsDigit(next) || next == '.' || ((next == '-' || next == '+') && (IsDigit(after) || after == '.'))) {
                         int k = j;
                         if (next == '-' || next == '+') k++;
                         string number = ReadNumber(line, ref k);
@@ -256,7 +256,12 @@ namespace NCx2N {
                         list.Add(new Tok { k = K.Addr, s = word, hasExpr = true });
                         Vocabulary(word, "NC&");
                         i = j;
-                    } else { Vocabulary(word, "NC"); err = 9996; return list; }
+                    } else {
+                        Vocabulary(word, "NC");
+                        // 全角の数字、演算子の次のアドレス、単体のアドレス
+                        err = next > '~' ? 7001 : (list.Count > 0 && (list[list.Count - 1].k == K.Op || list[list.Count - 1].k == K.Eq)) ? 9995 : 9996;
+                        return list;
+                    }
                 } else if (ch == '+' || ch == '-' || ch == '*' || ch == '/') {
                     list.Add(new Tok { k = K.Op, s = ch.ToString() }); Vocabulary(ch.ToString(), "OPE"); i++;
                 } else if (ch == '=') {
@@ -287,12 +292,16 @@ namespace NCx2N {
         /// </summary>
         static string ReadNumber(string line, ref int i) {
             int start = i, dots = 0, digits = 0;
-            while (i < line.Length && (char.IsDigit(line[i]) || line[i] == '.')) {
+            while (i < line.Length && (IsDigit(line[i]) || line[i] == '.')) {
                 if (line[i] == '.') dots++; else digits++;
                 i++;
             }
             if (dots > 1 || digits == 0) return null;
             return line.Substring(start, i - start);
+        }
+
+        static bool IsDigit(char ch) {
+            return ch >= '0' && ch <= '9';
         }
 
         static string VariableClass(int number) {
@@ -564,8 +573,8 @@ namespace NCx2N {
         /// </summary>
         int EndOf(int[] loop) {
             for (int line = loop[1] + 1; line < clean.Length; line++) {
-                if (Regex.IsMatch(clean[line], @"^L\d+$")) break;
-                if (Regex.IsMatch(clean[line], @"^(N\d+\s*)?END\s*" + loop[0] + @"$")) return line;
+                if (Regex.IsMatch(clean[line], @"^L[0-9]+$")) break;
+                if (Regex.IsMatch(clean[line], @"^(N[0-9]+\s*)?END\s*" + loop[0] + @"$")) return line;
             }
             return -1;
         }
@@ -589,7 +598,7 @@ namespace NCx2N {
             int from, to;
             ProgramRange(pc, out from, out to);
             for (int line = from; line < to; line++) {
-                Match m = Regex.Match(clean[line], @"^N0*(\d+)(?!\d)");
+                Match m = Regex.Match(clean[line], @"^N0*([0-9]+)(?![0-9])");
                 if (m.Success && int.Parse(m.Groups[1].Value) == target) {
                     if (line <= pc && ++loopCount > loopMax) { err = 9998; return -1; }
                     // 飛び出した WHILE は 終わり
@@ -611,11 +620,11 @@ namespace NCx2N {
             to = mainEnd;
             if (pc < mainEnd) return;
             for (int line = pc; line >= 0; line--) {
-                if (Regex.IsMatch(clean[line], @"^L\d+$")) { from = line + 1; break; }
+                if (Regex.IsMatch(clean[line], @"^L[0-9]+$")) { from = line + 1; break; }
             }
             to = clean.Length;
             for (int line = from; line < clean.Length; line++) {
-                if (Regex.IsMatch(clean[line], @"^L\d+$")) { to = line; break; }
+                if (Regex.IsMatch(clean[line], @"^L[0-9]+$")) { to = line; break; }
             }
         }
 
@@ -975,8 +984,8 @@ namespace NCx2N {
                 if (!words.TryGetValue('H', out sequence)) { err = 9985; return -1; }
                 int found = -1;
                 for (int line = start; line < clean.Length; line++) {
-                    if (line > start && number >= 0 && Regex.IsMatch(clean[line], @"^L\d+$")) break;
-                    Match m = Regex.Match(clean[line], @"^N0*(\d+)(?!\d)");
+                    if (line > start && number >= 0 && Regex.IsMatch(clean[line], @"^L[0-9]+$")) break;
+                    Match m = Regex.Match(clean[line], @"^N0*([0-9]+)(?![0-9])");
                     if (m.Success && int.Parse(m.Groups[1].Value) == (int)sequence) { found = line; break; }
                 }
                 if (found < 0) { err = 9985; return -1; }

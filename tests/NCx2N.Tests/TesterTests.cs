@@ -1,0 +1,108 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Text;
+using OpenTK;
+using Xunit;
+
+namespace NCx2N.Tests {
+    public class TesterTests {
+        static Form2 OpenTester() {
+            Ui.FreshSettings();
+            Form2 form2 = new Form2();
+            form2.Show();
+            Ui.Pump(() => !form2.gl_first);
+            return form2;
+        }
+
+        static void Analyse(Form2 form2, string program) {
+            form2.F2textBox2.Text = new NCTextStep1().CommentCut(program);
+        }
+
+        [Fact]
+        public void RedrawEndsAtTheLastPointAndPlaybackStepsOneLine() {
+            using (Form2 form2 = OpenTester()) {
+                Analyse(form2, "G92 X0 Y0\nG90 G01 X10. Y5.\nX20.\nY-5.\nM02\n");
+                Assert.Equal(new[] { 20f, -5f }, new[] { form2.PtPnow.x, form2.PtPnow.y });
+
+                form2.index_Now = 2;
+                Ui.Click(form2, "F2timer_Tick");
+                Assert.Equal(3, form2.index_Now);
+                Assert.Equal(new[] { 20f, 5f }, new[] { form2.PtPnow.x, form2.PtPnow.y });
+            }
+        }
+
+        [Fact]
+        public void TextThatIsNotAnAnalysisDrawsOnlyTheRowsThereAre() {
+            using (Form2 form2 = OpenTester()) {
+                Analyse(form2, "G90 G01 X3. Y4.\n");
+                form2.F2textBox2.Text = "\r\n  準備完了\r\n\r\n  (￣▽￣)";
+                Assert.Equal(new[] { 3f, 4f }, new[] { form2.PtPnow.x, form2.PtPnow.y });
+            }
+        }
+
+        const string Dxf =
+            "0\nSECTION\n2\nENTITIES\n" +
+            "0\nLINE\n8\n0\n10\n0\n20\n0\n30\n0\n11\n10\n21\n0\n31\n0\n" +
+            "0\nARC\n8\n0\n10\n0\n20\n0\n30\n0\n40\n5\n50\n0\n51\n90\n" +
+            "0\nCIRCLE\n8\nORIGIN\n10\n2\n20\n3\n30\n0\n40\n1\n" +
+            "0\nLWPOLYLINE\n8\n0\n90\n3\n70\n0\n10\n0\n20\n0\n42\n1\n10\n2\n20\n0\n10\n2\n20\n5\n" +
+            "0\nENDSEC\n0\nEOF\n";
+
+        [Fact]
+        public void DxfDrawingBecomesThePlottersRecordsAndEraseClearsThem() {
+            using (Form2 form2 = OpenTester()) {
+                Properties.Settings.Default.D_DxfText = Dxf;
+                form2.Graphic_OpenTK();
+                string[] records = form2.Dxf_XYZ_text.TrimEnd('\n').Split('\n');
+                Assert.Equal(5, form2.DXF_IntGyouCnt);
+                // The circle on the layer ORIGIN at 2 3 is the drawing's 0 0.
+                Assert.Equal("線a-2b-3c0d8e-3f0g", records[0]);
+                Assert.StartsWith("弧a3b-3c0d-2e2f0g-2h-3i0j5k0l90", records[1]);
+                Assert.Equal("円a1b0c0d1e0f0g0h0i0j1", records[2]);
+                Assert.Equal("膨a-2b-3c0d0e-3f0g-1h-3j1m1", records[3]);
+                Assert.Equal("連a0b-3c0d0e2f0g", records[4]);
+
+                Properties.Settings.Default.D_DxfText = "DxfErase";
+                form2.Graphic_OpenTK();
+                Assert.Equal(0, form2.DXF_IntGyouCnt);
+                Assert.Equal("", form2.Dxf_XYZ_text);
+            }
+        }
+
+        static void WriteStl(string path) {
+            float[][] triangles = {
+                new float[] { 0, 0, 0, 10, 0, 0, 0, 10, 0 },
+                new float[] { 10, 0, 0, 10, 10, 0, 0, 10, 5 },
+            };
+            using (BinaryWriter writer = new BinaryWriter(File.Create(path))) {
+                writer.Write(new byte[80]);
+                writer.Write((uint)triangles.Length);
+                foreach (float[] triangle in triangles) {
+                    for (int i = 0; i < 3; i++) writer.Write(0f);
+                    foreach (float value in triangle) writer.Write(value);
+                    writer.Write((ushort)0);
+                }
+            }
+        }
+
+        [Fact]
+        public void BinaryStlLoadsItsTrianglesAndClearEmptiesTheModel() {
+            string path = Path.Combine(Path.GetTempPath(), "ncxt-two.stl");
+            WriteStl(path);
+            using (Form2 form2 = OpenTester()) {
+                Ui.Call(form2, "LoadBinarySTL", path);
+                IList triangles = Ui.Get<IList>(form2, "stlTriangles");
+                Assert.Equal(2, triangles.Count);
+                Assert.Equal(new Vector3(10, 10, 0), Ui.Get<Vector3>(triangles[1], "v2"));
+                Assert.Equal(new Vector3(0, 10, 5), Ui.Get<Vector3>(triangles[1], "v3"));
+
+                Form3 form3 = Ui.Get<Form3>(form2, "form3");
+                form3.sFileName4 = path;
+                Properties.Settings.Default.D_StlClear = true;
+                form2.Graphic_OpenTK();
+                Assert.Equal(0, triangles.Count);
+            }
+        }
+    }
+}

@@ -1,0 +1,61 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace NCx2N.Tests {
+    /// <summary>
+    /// Reaches the forms' private members as their event handlers do, and lets the message loop
+    /// run while a test waits for the analysis.
+    /// </summary>
+    static class Ui {
+        const BindingFlags All = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        public static T Get<T>(object target, string name) {
+            return (T)target.GetType().GetField(name, All).GetValue(target);
+        }
+
+        public static object Call(object target, string name, params object[] arguments) {
+            return target.GetType().GetMethod(name, All).Invoke(target, arguments);
+        }
+
+        public static void Click(object target, string handler) {
+            Call(target, handler, null, EventArgs.Empty);
+        }
+
+        public static void Pump(Func<bool> done, int milliseconds = 20000) {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < milliseconds) {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Application.DoEvents();
+            Assert.True(done(), "timed out");
+        }
+
+        /// <summary>
+        /// The example program that the README's start command opens.
+        /// </summary>
+        public static string Example {
+            get {
+                string folder = AppDomain.CurrentDomain.BaseDirectory;
+                while (!File.Exists(Path.Combine(folder, "sample.nc"))) folder = Path.GetDirectoryName(folder);
+                return Path.Combine(folder, "sample.nc");
+            }
+        }
+
+        /// <summary>
+        /// Settings as on a first start, with G90 at the start of a program.
+        /// </summary>
+        public static void FreshSettings() {
+            Properties.Settings.Default.Reset();
+            Properties.Settings.Default.D_F5checkBoxG90 = false;
+            Form1.errorMessageNum = 0;
+        }
+    }
+}
