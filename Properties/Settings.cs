@@ -3,13 +3,14 @@ namespace NCx2N.Properties {
     public sealed partial class Settings {
 
         /// <summary>
-        /// Reads every setting before a save. Mono writes a setting that was never read as an
-        /// empty value, which the next start then reads back in place of its default.
+        /// Sets every setting to its own value before a save. Mono writes a setting that still
+        /// holds its default as an empty value, which the next start then reads back in place of
+        /// the default.
         /// </summary>
         public Settings() {
             this.SettingsSaving += (sender, e) => {
                 foreach (global::System.Configuration.SettingsProperty property in this.Properties) {
-                    object value = this[property.Name];
+                    this[property.Name] = this[property.Name];
                 }
             };
         }

@@ -490,6 +490,8 @@ namespace NCx2N
 
         private void GlControl1_MouseDown(object sender, MouseEventArgs e)
         {
+            // Mono hands the wheel to the control with the focus, so a click gives it to the view.
+            glControl1.Focus();
             switch (e.Button)
             {
                 case MouseButtons.Left:

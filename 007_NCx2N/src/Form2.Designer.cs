@@ -273,6 +273,7 @@ namespace NCx2N
             // 
             // panel1
             // 
+            this.panel1.Controls.Add(this.F2labelXYZ);
             this.panel1.Controls.Add(this.labelCursorPositionX);
             this.panel1.Controls.Add(this.labelCursorPositionY);
             this.panel1.Controls.Add(this.labelCursorPositionZ);
@@ -289,24 +290,32 @@ namespace NCx2N
             this.panel1.Size = new System.Drawing.Size(734, 22);
             this.panel1.TabIndex = 4;
             // 
+            // F2labelXYZ
+            // 
+            this.F2labelXYZ.AutoSize = true;
+            this.F2labelXYZ.ForeColor = System.Drawing.Color.Gray;
+            this.F2labelXYZ.Location = new System.Drawing.Point(4, 5);
+            this.F2labelXYZ.Name = "F2labelXYZ";
+            this.F2labelXYZ.Text = "XYZ";
+            // 
             // labelCursorPositionX
             // 
             this.labelCursorPositionX.AutoSize = true;
-            this.labelCursorPositionX.Location = new System.Drawing.Point(4, 5);
+            this.labelCursorPositionX.Location = new System.Drawing.Point(36, 5);
             this.labelCursorPositionX.Name = "labelCursorPositionX";
             this.labelCursorPositionX.Text = "X: -------  ";
             // 
             // labelCursorPositionY
             // 
             this.labelCursorPositionY.AutoSize = true;
-            this.labelCursorPositionY.Location = new System.Drawing.Point(92, 5);
+            this.labelCursorPositionY.Location = new System.Drawing.Point(124, 5);
             this.labelCursorPositionY.Name = "labelCursorPositionY";
             this.labelCursorPositionY.Text = "Y: -------  ";
             // 
             // labelCursorPositionZ
             // 
             this.labelCursorPositionZ.AutoSize = true;
-            this.labelCursorPositionZ.Location = new System.Drawing.Point(180, 5);
+            this.labelCursorPositionZ.Location = new System.Drawing.Point(212, 5);
             this.labelCursorPositionZ.Name = "labelCursorPositionZ";
             this.labelCursorPositionZ.Text = "Z: -------  ";
             // 
@@ -440,15 +449,6 @@ namespace NCx2N
             this.F2labelOFFSET.Text = "H";
             this.F2labelOFFSET.Click += new System.EventHandler(this.F2labelOFFSET_Click);
             // 
-            // F2labelXYZ
-            // 
-            this.F2labelXYZ.AutoSize = true;
-            this.F2labelXYZ.BackColor = System.Drawing.Color.Black;
-            this.F2labelXYZ.ForeColor = System.Drawing.Color.Gray;
-            this.F2labelXYZ.Location = new System.Drawing.Point(440, 28);
-            this.F2labelXYZ.Name = "F2labelXYZ";
-            this.F2labelXYZ.Text = "XYZ";
-            // 
             // F2labelMagentaXYZmax
             // 
             this.F2labelMagentaXYZmax.AutoSize = true;
@@ -485,7 +485,6 @@ namespace NCx2N
             this.Controls.Add(this.F2labelZ1);
             this.Controls.Add(this.F2labelZ5);
             this.Controls.Add(this.F2labelOFFSET);
-            this.Controls.Add(this.F2labelXYZ);
             this.Controls.Add(this.F2labelMagentaXYZmax);
             this.Controls.Add(this.F2labelMagentaXYZmin);
             this.Controls.Add(this.glControl1);
