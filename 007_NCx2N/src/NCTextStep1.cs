@@ -56,6 +56,7 @@ namespace NCx2N {
         int mainEnd;
 
         int err;
+        StringBuilder vocabulary;
         StringBuilder outText;
         StringBuilder outRows;
         int rowCount;
@@ -91,6 +92,7 @@ namespace NCx2N {
         /// by Form1 while the run goes on stops it and stays set.
         /// </summary>
         public string CommentCut(string text) {
+            vocabulary = new StringBuilder();
             outText = new StringBuilder();
             outRows = new StringBuilder();
             rowCount = 0;
@@ -100,6 +102,7 @@ namespace NCx2N {
             } catch {
                 err = 9999;
             }
+            F1textBox1_A += vocabulary.ToString();
             if (err != 0 && Form1.errorMessageNum != 9988) Form1.errorMessageNum = err;
             Properties.Settings.Default.D_NCPpreText = outRows.ToString();
             Properties.Settings.Default.D_NCPpreNum = rowCount;
@@ -311,7 +314,7 @@ namespace NCx2N {
         }
 
         void Vocabulary(string token, string kind) {
-            F1textBox1_A += token + " : " + kind + "\r\n";
+            vocabulary.Append(token + " : " + kind + "\r\n");
         }
         #endregion
 
