@@ -721,8 +721,7 @@ namespace NCx2N {
             int etc = (hasX ? 100 : 0) + (hasY ? 10 : 0);
 
             // サブプロ呼び出し
-            bool m98 = mCodes.Contains(98);
-            if (m98 || call || call65 != 0) return CallProgram(pc, words, m98, call, call65, programNumberNotNumeric);
+            if (mCodes.Contains(98) || call || call65 != 0) return CallProgram(pc, words, call, call65, programNumberNotNumeric);
 
             if (mCodes.Contains(99) && frames.Count <= 1) { err = 9993; return -1; }
             double hWord;
@@ -963,9 +962,9 @@ namespace NCx2N {
         /// M98 L P, G22 L P, CALL L H P and G65 / G66 / G66.1 L with arguments. P is the number of
         /// repeats; G65 and G66 give the called program local variables from the other words.
         /// </summary>
-        int CallProgram(int pc, Dictionary<char, double> words, bool m98, bool call, int call65, bool programNumberNotNumeric) {
+        int CallProgram(int pc, Dictionary<char, double> words, bool call, int call65, bool programNumberNotNumeric) {
             if (programNumberNotNumeric) { err = 9982; return -1; }
-            if (call65 != 0 && (modalCallProgram >= 0) && call65 == 22) { err = 6901; return -1; }
+            if (call65 == 22 && modalCallProgram >= 0) { err = 6901; return -1; }
             double number;
             if (!words.TryGetValue('L', out number)) {
                 if (call65 == 22) { err = 6101; return -1; }
