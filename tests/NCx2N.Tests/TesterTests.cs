@@ -62,6 +62,11 @@ namespace NCx2N.Tests {
                 Assert.Equal("円a1b0c0d1e0f0g0h0i0j1", records[2]);
                 Assert.Equal("膨a-2b-3c0d0e-3f0g-1h-3j1m1", records[3]);
                 Assert.Equal("連a0b-3c0d0e2f0g", records[4]);
+                // The G18 and G19 plotters read the same records.
+                Properties.Settings.Default.D_DxfRotateXYZ = 1;
+                form2.Graphic_OpenTK();
+                Properties.Settings.Default.D_DxfRotateXYZ = 2;
+                form2.Graphic_OpenTK();
 
                 Properties.Settings.Default.D_DxfText = "DxfErase";
                 form2.Graphic_OpenTK();
