@@ -1968,6 +1968,7 @@ namespace NCx2N
             this.F3_OriginLayerName.TabIndex = 0;
             this.F3_OriginLayerName.Text = "ORIGIN";
             this.F3_OriginLayerName.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.F3_OriginLayerName.TextChanged += new System.EventHandler(this.F3_Dxf_X_TextChanged);
             // 
             // label27
             // 
@@ -2449,7 +2450,7 @@ namespace NCx2N
             this.F3_BoxH01.Size = new System.Drawing.Size(55, 19);
             this.F3_BoxH01.Text = "0.127";
             this.F3_BoxH01.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.F3_BoxH01.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            this.F3_BoxH01.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker);
             // 
             // label32
             // 
@@ -2466,7 +2467,7 @@ namespace NCx2N
             this.F3_BoxH02.Size = new System.Drawing.Size(55, 19);
             this.F3_BoxH02.Text = "0.127";
             this.F3_BoxH02.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.F3_BoxH02.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            this.F3_BoxH02.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker);
             // 
             // label33
             // 
@@ -2483,7 +2484,7 @@ namespace NCx2N
             this.F3_BoxH03.Size = new System.Drawing.Size(55, 19);
             this.F3_BoxH03.Text = "0.127";
             this.F3_BoxH03.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.F3_BoxH03.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            this.F3_BoxH03.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker);
             // 
             // label34
             // 
@@ -2500,7 +2501,7 @@ namespace NCx2N
             this.F3_BoxH04.Size = new System.Drawing.Size(55, 19);
             this.F3_BoxH04.Text = "0.127";
             this.F3_BoxH04.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.F3_BoxH04.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            this.F3_BoxH04.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker);
             // 
             // label35
             // 
@@ -2517,7 +2518,7 @@ namespace NCx2N
             this.F3_BoxH05.Size = new System.Drawing.Size(55, 19);
             this.F3_BoxH05.Text = "0.127";
             this.F3_BoxH05.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.F3_BoxH05.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            this.F3_BoxH05.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker);
             // 
             // label36
             // 
@@ -2534,7 +2535,7 @@ namespace NCx2N
             this.F3_BoxH06.Size = new System.Drawing.Size(55, 19);
             this.F3_BoxH06.Text = "0.127";
             this.F3_BoxH06.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.F3_BoxH06.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            this.F3_BoxH06.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker);
             // 
             // label37
             // 
@@ -2551,7 +2552,7 @@ namespace NCx2N
             this.F3_BoxH07.Size = new System.Drawing.Size(55, 19);
             this.F3_BoxH07.Text = "0.127";
             this.F3_BoxH07.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.F3_BoxH07.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            this.F3_BoxH07.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker);
             // 
             // label38
             // 
@@ -2568,7 +2569,7 @@ namespace NCx2N
             this.F3_BoxH08.Size = new System.Drawing.Size(55, 19);
             this.F3_BoxH08.Text = "0.127";
             this.F3_BoxH08.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.F3_BoxH08.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            this.F3_BoxH08.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker);
             // 
             // label39
             // 
@@ -2585,7 +2586,7 @@ namespace NCx2N
             this.F3_BoxH09.Size = new System.Drawing.Size(55, 19);
             this.F3_BoxH09.Text = "0.127";
             this.F3_BoxH09.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.F3_BoxH09.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            this.F3_BoxH09.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker);
             // 
             // label40
             // 
@@ -2602,7 +2603,7 @@ namespace NCx2N
             this.F3_BoxH10.Size = new System.Drawing.Size(55, 19);
             this.F3_BoxH10.Text = "0.127";
             this.F3_BoxH10.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.F3_BoxH10.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            this.F3_BoxH10.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker);
             // 
             // label41
             // 
@@ -2619,7 +2620,7 @@ namespace NCx2N
             this.F3_BoxH11.Size = new System.Drawing.Size(55, 19);
             this.F3_BoxH11.Text = "0.121";
             this.F3_BoxH11.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.F3_BoxH11.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            this.F3_BoxH11.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker);
             // 
             // label42
             // 
@@ -2636,7 +2637,7 @@ namespace NCx2N
             this.F3_BoxH12.Size = new System.Drawing.Size(55, 19);
             this.F3_BoxH12.Text = "0.122";
             this.F3_BoxH12.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.F3_BoxH12.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            this.F3_BoxH12.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker);
             // 
             // label43
             // 
@@ -2653,7 +2654,7 @@ namespace NCx2N
             this.F3_BoxH13.Size = new System.Drawing.Size(55, 19);
             this.F3_BoxH13.Text = "0.123";
             this.F3_BoxH13.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.F3_BoxH13.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            this.F3_BoxH13.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker);
             // 
             // label44
             // 
@@ -2670,7 +2671,7 @@ namespace NCx2N
             this.F3_BoxH14.Size = new System.Drawing.Size(55, 19);
             this.F3_BoxH14.Text = "0.124";
             this.F3_BoxH14.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.F3_BoxH14.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            this.F3_BoxH14.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker);
             // 
             // label45
             // 
@@ -2687,7 +2688,7 @@ namespace NCx2N
             this.F3_BoxH15.Size = new System.Drawing.Size(55, 19);
             this.F3_BoxH15.Text = "0.125";
             this.F3_BoxH15.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.F3_BoxH15.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            this.F3_BoxH15.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker);
             // 
             // label46
             // 
@@ -2704,7 +2705,7 @@ namespace NCx2N
             this.F3_BoxH16.Size = new System.Drawing.Size(55, 19);
             this.F3_BoxH16.Text = "0.126";
             this.F3_BoxH16.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.F3_BoxH16.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            this.F3_BoxH16.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker);
             // 
             // label47
             // 
@@ -2721,7 +2722,7 @@ namespace NCx2N
             this.F3_BoxH17.Size = new System.Drawing.Size(55, 19);
             this.F3_BoxH17.Text = "0.127";
             this.F3_BoxH17.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.F3_BoxH17.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            this.F3_BoxH17.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker);
             // 
             // label48
             // 
@@ -2738,7 +2739,7 @@ namespace NCx2N
             this.F3_BoxH18.Size = new System.Drawing.Size(55, 19);
             this.F3_BoxH18.Text = "0.128";
             this.F3_BoxH18.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.F3_BoxH18.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            this.F3_BoxH18.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker);
             // 
             // label49
             // 
@@ -2755,7 +2756,7 @@ namespace NCx2N
             this.F3_BoxH19.Size = new System.Drawing.Size(55, 19);
             this.F3_BoxH19.Text = "0.129";
             this.F3_BoxH19.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.F3_BoxH19.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            this.F3_BoxH19.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker);
             // 
             // label50
             // 
@@ -2772,7 +2773,7 @@ namespace NCx2N
             this.F3_BoxH20.Size = new System.Drawing.Size(55, 19);
             this.F3_BoxH20.Text = "0.130";
             this.F3_BoxH20.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.F3_BoxH20.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker_PlusOnly);
+            this.F3_BoxH20.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBoxNumberKeyChecker);
             // 
             // label51
             // 

@@ -41,6 +41,7 @@ namespace NCx2N
             catch  { F3_Dxf_Y.Text = "0.0"; Properties.Settings.Default.D_DxfY = 0; }
             try    { Properties.Settings.Default.D_DxfZ = float.Parse(F3_Dxf_Z.Text); }
             catch  { F3_Dxf_Z.Text = "0.0"; Properties.Settings.Default.D_DxfZ = 0; }
+            Properties.Settings.Default.D_DxfOriginName = F3_OriginLayerName.Text;
             // This puts back the text of the last accepted drawing before saving, so applying an
             // offset keeps the loaded drawing.
             Properties.Settings.Default.D_DxfText = DxfTextPre;

@@ -68,6 +68,19 @@ namespace NCx2N.Tests {
                 Properties.Settings.Default.D_DxfRotateXYZ = 2;
                 form2.Graphic_OpenTK();
 
+                // A file whose origin circle is on the layer L2, opened with L2 typed and 設定 pressed.
+                string path = Path.Combine(Path.GetTempPath(), "ncxt-l2.dxf");
+                File.WriteAllText(path, Dxf.Replace("ORIGIN", "L2"));
+                Properties.Settings.Default.D_DxfRotateXYZ = 0;
+                Form3 form3 = Ui.Get<Form3>(form2, "form3");
+                form3.sFileName3 = path;
+                form3.F3DropText();
+                form3.F3_OriginLayerName.Text = "L2";
+                Ui.Click(form3, "F3DxfShiftButton_Click");
+                form2.Graphic_OpenTK();
+                Assert.Equal("線a-2b-3c0d8e-3f0g", form2.Dxf_XYZ_text.Split('\n')[0]);
+                Assert.Equal("図面基準 ：　X 2  Y 3", form3.F3_OriginLayerXY.Text);
+
                 Properties.Settings.Default.D_DxfText = "DxfErase";
                 form2.Graphic_OpenTK();
                 Assert.Equal(0, form2.DXF_IntGyouCnt);
