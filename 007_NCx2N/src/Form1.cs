@@ -65,6 +65,9 @@ namespace NCx2N {
         /// </summary>
         public Form1() {
             InitializeComponent();
+            // Mono gives every TextBox a ContextMenu of its own, which wins over the ContextMenuStrip; .NET has none.
+            textBox1.ContextMenu = null;
+            textBox2.ContextMenu = null;
 
             textBox1.MouseWheel += new MouseEventHandler(textBox1_MouseWheel);
             // Both text boxes share one zoom handler, so they keep the same font size.

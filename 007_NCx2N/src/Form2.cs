@@ -135,6 +135,8 @@ namespace NCx2N
             // The wheel handler is hooked here because the designer does not expose MouseWheel on
             // the GL control.
             this.InitializeComponent();
+            // Mono gives every TextBox a ContextMenu of its own, which wins over the ContextMenuStrip; .NET has none.
+            this.F2textBox2.ContextMenu = null;
             this.glControl1.MouseWheel += new MouseEventHandler(this.GlControl1_MouseWheel);
             // Form3 gets a reference back to this form.
             form3 = new Form3(this);
