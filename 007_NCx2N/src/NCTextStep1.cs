@@ -89,9 +89,11 @@ namespace NCx2N {
         /// <summary>
         /// Cuts the comments and analyses the text. It never throws: a fault sets
         /// Form1.errorMessageNum and the text and rows stop before the faulty block. A 9988 set
-        /// by Form1 while the run goes on stops it and stays set.
+        /// by Form1 while the run goes on stops it and stays set; one found at the start is left
+        /// over from a finished run (Form1 starts a run only when none is busy) and is cleared.
         /// </summary>
         public string CommentCut(string text) {
+            if (Form1.errorMessageNum == 9988) Form1.errorMessageNum = 0;
             vocabulary = new StringBuilder();
             outText = new StringBuilder();
             outRows = new StringBuilder();

@@ -109,12 +109,26 @@ namespace NCx2N.Tests {
         }
 
         [Fact]
-        public void StopRequestedByForm1IsObeyedAndKept() {
+        public void StopRequestedByForm1WhileItRunsIsObeyedAndKept() {
+            Ui.FreshSettings();
+            Properties.Settings.Default.D_F5_TB_LoopMax = "1000000000";
+            System.Threading.Thread run = new System.Threading.Thread(() => new NCTextStep1().CommentCut("N1 #1=#1+1\nGOTO 1\n"));
+            run.IsBackground = true;
+            run.Start();
+            // Asked again until the run ends, as a user who clicks Yes on each question.
+            System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
+            while (!run.Join(50) && watch.ElapsedMilliseconds < 10000) Form1.errorMessageNum = 9988;
+            Assert.False(run.IsAlive);
+            Assert.Equal(9988, Form1.errorMessageNum);
+        }
+
+        [Fact]
+        public void StopLeftOverFromAFinishedRunIsCleared() {
             Ui.FreshSettings();
             Form1.errorMessageNum = 9988;
             new NCTextStep1().CommentCut("G01 X1.\nX2.\n");
-            Assert.Equal(9988, Form1.errorMessageNum);
-            Assert.Equal(0, Properties.Settings.Default.D_NCPpreNum);
+            Assert.Equal(0, Form1.errorMessageNum);
+            Assert.Equal(2, Properties.Settings.Default.D_NCPpreNum);
         }
 
         // ---- part 2: variables, control flow and subprograms ----
