@@ -240,7 +240,7 @@ namespace NCx2N
         private Label label54;
         private TextBox F3_BoxZ5;
         private CheckBox F3CB_Z5;
-        private CheckBox F3CB_Axis;
+        public CheckBox F3CB_Axis;
         private Button F3StlOpen;
         private Button F3StlClearButton;
         private Label F3_StlName;
