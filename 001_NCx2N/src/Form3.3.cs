@@ -618,6 +618,7 @@ namespace NCx2N
                             center_x = vari + centerOffsetX; circle_y = center_circle + centerOffsetY; arcr = (float)Math.Pow((Math.Pow(endz - center_x, 2) + Math.Pow(cos - circle_y, 2)), 0.50);
                             head[number] = "CIRCLE\n  8\n" + F3DxMkG01XY_Layer.Text + "\n  6\nCONTINUOUS\n 62\n    7\n 10\n" + numerical_check(1, center_x.ToString()) + "\n 20\n" + numerical_check(1, circle_y.ToString()) + "\n 30\n" + numerical_check(1, XYZ[1, 3].ToString()) + "\n 40\n" + numerical_check(1, arcr.ToString()) + "\n  0\n";
                             circle = 0; cycle1 = 0;
+                            centerOffsetX = 0; centerOffsetY = 0;
                         }
                         // head[number] holds at most one entity per block. A later entity in the
                         // same slot replaces the earlier one.
