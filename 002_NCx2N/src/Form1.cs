@@ -250,11 +250,18 @@ namespace NCx2N
             }
             else return;
             // Reached only after OK. Cancel leaves the text and the file name unchanged.
-            textBox1.Clear();
-
-            StreamReader st = new StreamReader(sFileName, System.Text.Encoding.GetEncoding(932));
-            textBox1.Text = st.ReadToEnd();
-            st.Close();
+            try
+            {
+                StreamReader st = new StreamReader(sFileName, System.Text.Encoding.GetEncoding(932));
+                textBox1.Clear();
+                textBox1.Text = st.ReadToEnd();
+                st.Close();
+            }
+            catch
+            {
+                MessageBox.Show(sFileName + " は、\n別のプロセスで使用されているため、アクセスできませんでした。");
+                sFileName = "";
+            }
         }
         private void 名前を付けて保存ToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -402,9 +409,15 @@ namespace NCx2N
                 {
                     // Example: with 25,000 characters and the last CRLF of the first window at
                     // index 9,990, the chunk is 9,992 characters and 15,008 are left. With no CRLF
-                    // in the window, LastIndexOf returns -1 and the chunk is one character.
+                    // in the window, the chunk ends at the last LF, or else at the end of the line.
                     sFirstPart = sSecondPart.Substring(0, intLast);
                     intIndex = sFirstPart.LastIndexOf("\r\n");
+                    if (intIndex < 0) intIndex = sFirstPart.LastIndexOf('\n') - 1;
+                    if (intIndex < -1)
+                    {
+                        int intNext = sSecondPart.IndexOf('\n', intLast);
+                        intIndex = intNext >= 0 ? intNext - 1 : sSecondPart.Length - 2;
+                    }
                     sFirstPart = sSecondPart.Substring(0, intIndex + 2);
                     sSecondPart = sSecondPart.Substring(intIndex + 2);
                 }
