@@ -136,11 +136,11 @@ namespace NCx2N
                     if (GDO[i].g17 != 25)
                     {
                         #region オフセット量
-                        // A d from 1 to 9 is matched against the ten name boxes, and no match
+                        // A d from 1 to 10 is matched against the ten name boxes, and no match
                         // falls back to the value of entry 01. A d above 10 is read directly as
                         // thousandths: d = 125 gives 0.125. Any other d gives 0, and the
                         // compensated path then runs on the programmed one.
-                        if (GDO[i].d > 0 && GDO[i].d < 10)
+                        if (GDO[i].d > 0 && GDO[i].d <= 10)
                         {
                             if (GDO[i].d == int.Parse(form3.F3_TB_ODname01.Text)) OffsetDiameter = float.Parse(form3.F3_TB_OD01A.Text);
                             else if (GDO[i].d == int.Parse(form3.F3_TB_ODname02.Text)) OffsetDiameter = float.Parse(form3.F3_TB_OD02A.Text);
