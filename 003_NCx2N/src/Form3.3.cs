@@ -129,7 +129,7 @@ namespace NCx2N
                                     int ParenL = ki;
                                     ki += 1;
                                     Num1 = (Mid(TextLine, ki + 1, 1).ToString());
-                                    while (Num1 != ")")
+                                    while (Num1 != ")" & Num1 != "")
                                     {
 
                                         ki += 1;
@@ -190,7 +190,7 @@ namespace NCx2N
                                     }
                                     else if (LineType == 4)
                                     {
-                                        Mode = 4;
+                                        // G04 dwells for this block only, so the modal motion is kept.
                                     }
                                     break;
                                 }
@@ -340,12 +340,11 @@ namespace NCx2N
                         // on the first character it does not accept, so a block is closed right
                         // after its last word, and the ki += 1 below steps over that newline. A
                         // newline reached by the default case, such as a blank line, is skipped
-                        // without closing a block, so blank lines do not advance i. On a last line
-                        // with no trailing newline, IndexOf finds no newline, so that line is
-                        // never closed.
+                        // without closing a block, so blank lines do not advance i. A last line
+                        // with no trailing newline is closed when ki reaches the end of the text.
                         gi = (TextLine.IndexOf('\n', ki));
 
-                        if (gi == ki)
+                        if (gi == ki | ki == m)
                         {
 
                             if (XCheck == 1 & YCheck == 1)
@@ -545,7 +544,8 @@ namespace NCx2N
                                 XCheck = 0;
                                 // Together with XCheck above, this resets the flags and centre
                                 // offsets after each converted block so the next block starts
-                                // fresh. R, R_sw, Mode, LineType and ABSOLUTE carry over.
+                                // fresh. R, R_sw, Mode and ABSOLUTE carry over, and LineType
+                                // returns to Mode at the block end.
                                 YCheck = 0;
                                 IJKCheck = 0;
                                 IJCheck = 0;
@@ -883,8 +883,11 @@ namespace NCx2N
 
                                 IJKCheck = 0;
                                 IJCheck = 0;
+                                Px = 0.0f;
+                                Py = 0.0f;
 
                             }
+                            LineType = Mode;
                             i += 1;
                             ki += 1;
                         }
