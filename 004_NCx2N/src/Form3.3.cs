@@ -174,7 +174,7 @@ private void DXF_Changed()
                                 posr = EF;
                                 EF = EF + 1;
                                 s = Strings.Mid(a, EF + (1), 1);
-                                while (s != ")")
+                                while (s != ")" && s != "")
                                 {
                                     EF = EF + 1;
                                     s = Strings.Mid(a, EF + (1), 1);
@@ -203,8 +203,9 @@ private void DXF_Changed()
                                 break;
                             }
 
-                        // G numbers are modal. byM keeps the last one read until another G word,
-                        // so a line with only X or Y inherits the motion of an earlier line.
+                        // G numbers are modal. byM keeps the last one read until the end of its
+                        // line, then returns to the motion kind in G0190, so a line with only X or
+                        // Y inherits the motion of an earlier line.
                         case "G":
                             {
 
@@ -891,12 +892,15 @@ private void DXF_Changed()
 
                             I_OnOff = 0;
                             J_OnOff = 0;
+                            rotCentI = 0;
+                            rotCentJ = 0;
 
 
                         }
 
                         // i advances once per finished line, never more often than there are
                         // newlines, so it stays inside IJ_SEDAI. EF + 1 steps past the newline.
+                        byM = G0190;
                         i = i + 1;
 
                         EF = EF + 1;
