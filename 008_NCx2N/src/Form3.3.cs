@@ -113,9 +113,9 @@ namespace NCx2N
 				{
 					M_p1 = basic_contents.IndexOf('(');
 					M_p2 = basic_contents.IndexOf(')');
-					if (basic_contents.IndexOf('\n', M_p1) < M_p2 && basic_contents.IndexOf('\n', M_p1) > -1)
+					if (M_p2 < M_p1 || (basic_contents.IndexOf('\n', M_p1) < M_p2 && basic_contents.IndexOf('\n', M_p1) > -1))
 					{
-						basic_contents = basic_contents.Substring(0, M_p1);
+						basic_contents = basic_contents.Substring(0, Math.Min(M_p1, M_p2));
 						break;
 					}
 					M_str = basic_contents.Substring(M_p1, M_p2 - M_p1 + 1);
@@ -978,6 +978,8 @@ namespace NCx2N
 
 							Q4_X = 0;
 							Q5_X = 0;
+							D_fx = 0;
+							D_fy = 0;
 						}
 						// レイヤー分け：終了
 						i++;
