@@ -789,6 +789,7 @@ namespace NCx2N
         private void F3DxfErase_Click(object sender, EventArgs e)
         {
             Properties.Settings.Default.D_DxfText = "DxfErase";
+            DxfTextPre = Properties.Settings.Default.D_DxfText;
             F3_DxfName.Text = "*.dxf (ドラッグ＆ドロップ対応）";
             F3_OriginLayerXY.Text = "図面基準 ：　X 0.0  Y 0.0";
             F3_DxfName.ForeColor = Color.Black;
@@ -806,7 +807,7 @@ namespace NCx2N
             catch { F3_Dxf_Z.Text = "0.0"; Properties.Settings.Default.D_DxfZ = 0; }
 
             // D_DxfText is reassigned from DxfTextPre before saving, so the stored drawing is the
-            // one kept at the last successful load.
+            // one kept at the last successful load or erase.
             Properties.Settings.Default.D_DxfText = DxfTextPre;
             Properties.Settings.Default.Save();
             F3DxfShiftButton.Visible = false;
