@@ -327,16 +327,23 @@ namespace NCx2N
             if (openFileDialog3.ShowDialog() == DialogResult.OK)
             {
                 sFileName4 = openFileDialog3.FileName;
-                this.F3_StlName.Text = System.IO.Path.GetFileName(sFileName4);
+                try
+                {
+                    // The reader only confirms the file opens. As in the drop path, an open
+                    // failure falls into the catch, which clears sFileName4.
+                    StreamReader objREAD = new StreamReader(this.sFileName4, System.Text.Encoding.GetEncoding(932));
+                    this.F3_StlName.Text = System.IO.Path.GetFileName(sFileName4);
 
-                // The reader only confirms the file opens. Unlike the drop path, nothing catches
-                // an open failure here.
-                StreamReader objREAD = new StreamReader(this.sFileName4, System.Text.Encoding.GetEncoding(932));
-
-                objREAD.Close();
-                this.F3_StlName.ForeColor = Color.Blue;
-                this.F3StlClearButton.Visible = true;
-                Properties.Settings.Default.D_StlChange = true;
+                    objREAD.Close();
+                    this.F3_StlName.ForeColor = Color.Blue;
+                    this.F3StlClearButton.Visible = true;
+                    Properties.Settings.Default.D_StlChange = true;
+                }
+                catch
+                {
+                    System.Windows.Forms.MessageBox.Show(sFileName4 + " は、アクセスできませんでした。");
+                    sFileName4 = "";
+                }
             }
         }
 
