@@ -224,9 +224,9 @@ private void DXF_Changed()
                                 // with EF = 3 and parses Mid(a, 2, 2) = "01" as 1. A G with no
                                 // digits gives an empty string, and int.Parse throws.
                                 byM =  int.Parse(Strings.Mid(a, G00g + (2), EF-G00g-1));
-                            // Only G0 to G4 change the motion kind; any other G number leaves
-                            // G0190 as it was but still changes byM.
-                            if(byM==0) G0190 = 0; else if (byM == 1) G0190 = 1; else if (byM == 2) G0190 = 2; else if (byM == 3) G0190 = 3; else if (byM == 4) G0190 = 4;
+                            // Only G0 to G3 change the motion kind; any other G number, G04's
+                            // dwell too, leaves G0190 as it was but changes byM for its line.
+                            if(byM==0) G0190 = 0; else if (byM == 1) G0190 = 1; else if (byM == 2) G0190 = 2; else if (byM == 3) G0190 = 3;
 
                             break;
                             }
