@@ -427,6 +427,7 @@ public partial class Form3 : Form
 	private void F3DxfErase_Click(object sender, EventArgs e)
 	{
 		Properties.Settings.Default.D_DxfText = "DxfErase";
+		DxfTextPre = Properties.Settings.Default.D_DxfText;
 		F3_DxfName.Text = "*.dxf (ドラッグ＆ドロップ対応）";
 		F3_OriginLayerXY.Text = "図面基準 ：　X 0.0  Y 0.0";
 		F3_DxfName.ForeColor = Color.Black;

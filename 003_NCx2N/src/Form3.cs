@@ -865,6 +865,7 @@ namespace NCx2N
             // This literal must stay identical to the one set in F3DxfOpen_Click, since both mark
             // the no-drawing state.
             Properties.Settings.Default.D_DxfText = "DxfErase";
+            DxfTextPre = Properties.Settings.Default.D_DxfText;
             F3_DxfName.Text = "*.dxf (ドラッグ＆ドロップ対応）";
             F3_OriginLayerXY.Text = "図面基準 ：\u3000X 0.0  Y 0.0";
             F3_DxfName.ForeColor = Color.Black;

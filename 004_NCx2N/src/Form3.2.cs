@@ -22,6 +22,7 @@ namespace NCx2N
             // "DxfErase" in D_DxfText stands for "no drawing loaded". It is written both here and
             // in the failed check in F3DropText.
             Properties.Settings.Default.D_DxfText =            "DxfErase";
+            DxfTextPre = Properties.Settings.Default.D_DxfText;
             F3_DxfName           .Text =            "*.dxf (ドラッグ＆ドロップ対応）";
             F3_OriginLayerXY     .Text =            "図面基準 ：　X 0.0  Y 0.0";
             F3_DxfName           .ForeColor = Color.Black;
@@ -42,8 +43,8 @@ namespace NCx2N
             try    { Properties.Settings.Default.D_DxfZ = float.Parse(F3_Dxf_Z.Text); }
             catch  { F3_Dxf_Z.Text = "0.0"; Properties.Settings.Default.D_DxfZ = 0; }
             Properties.Settings.Default.D_DxfOriginName = F3_OriginLayerName.Text;
-            // This puts back the text of the last accepted drawing before saving, so applying an
-            // offset keeps the loaded drawing.
+            // This puts back the text of the last accepted drawing, or the erase, before saving,
+            // so applying an offset keeps the loaded drawing.
             Properties.Settings.Default.D_DxfText = DxfTextPre;
             Properties.Settings.Default.Save();
             F3DxfShiftButton.Visible = false;
@@ -122,8 +123,8 @@ namespace NCx2N
                 sFileName3 = "";
                 return;
             }
-            // DxfTextPre is set only after a file has loaded and passed the check. The other
-            // handlers copy it back into D_DxfText.
+            // DxfTextPre is set here only after a file has loaded and passed the check, and by
+            // F3DxfErase_Click. The other handlers copy it back into D_DxfText.
             DxfTextPre = Properties.Settings.Default.D_DxfText;
 
             // The offsets are parsed with the current culture. An unreadable box is reset to 0.0,
