@@ -259,6 +259,7 @@ namespace NCx2N
                         animationCont = F2textBox2.Text.LastIndexOf("\r\n", F2textBox2.TextLength - 1);
                         index_Now = F2textBox2.Lines.Length - 1;
                     }
+                    if (animationCont < 0) animationCont = 0;
                 }
                 catch
                 {
