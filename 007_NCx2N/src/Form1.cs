@@ -387,8 +387,17 @@ namespace NCx2N {
             } else {
                 return;
             }
+            // A file that cannot be opened is reported as in the drop path, before the text is
+            // touched.
+            StreamReader sr;
+            try {
+                sr = new StreamReader(sFileName, Encoding.GetEncoding(932));
+            } catch {
+                MessageBox.Show(sFileName + " は、\n別のプロセスで使用されているため、" + "アクセスできませんでした。");
+                sFileName = "";
+                return;
+            }
             textBox1.Clear();
-            StreamReader sr = new StreamReader(sFileName, Encoding.GetEncoding(932));
             textBox1.Text = sr.ReadToEnd();
             textBox2.Text = "";
             sr.Close();
