@@ -246,10 +246,11 @@ namespace NCx2N
                             break;
                     }
 
-                    // The end of the block is reached when the character at d is '\n'. Only there
-                    // is an entity built, from everything gathered since the last '\n'.
+                    // The end of the block is reached when the character at d is '\n', or when d
+                    // reaches the end of the text. Only there is an entity built, from everything
+                    // gathered since the last '\n'.
                     endline = code.IndexOf('\n', d);
-                    if (endline == d)
+                    if (endline == d | d == line)
                     {
                         // Both drawing X and Y moved. For a line, both start coordinates come from
                         // row 0.

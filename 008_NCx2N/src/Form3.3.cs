@@ -426,11 +426,11 @@ namespace NCx2N
 					{
 						q++;
 					}
-					// A block closes only when q lands on a '\n' right after a word or a skipped
-					// character such as a space or '\r'. Text after the final '\n' never closes,
-					// so a last block without a trailing line break draws nothing.
+					// A block closes when q lands on a '\n' right after a word or a skipped
+					// character such as a space or '\r', or when q reaches the end of the text, so a
+					// last block without a trailing line break is drawn too.
 					L1 = basic_contents.IndexOf('\n', q);
-					if (L1 == q)
+					if (L1 == q | q == M_)
 					{
 						// When both planar axes moved, the entity runs from the previous to the
 						// current point. If Z also moved, it is a straight line even under G02 or
