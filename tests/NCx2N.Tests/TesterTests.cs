@@ -29,6 +29,12 @@ namespace NCx2N.Tests {
                 Ui.Click(form2, "F2timer_Tick");
                 Assert.Equal(3, form2.index_Now);
                 Assert.Equal(new[] { 20f, 5f }, new[] { form2.PtPnow.x, form2.PtPnow.y });
+
+                // Stepping back (Shift) on an empty text stays at its start.
+                form2.F2textBox2.Text = "";
+                Ui.Call(form2, "GlControl1_KeyDown", null, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Shift));
+                Ui.Click(form2, "F2timer_Tick");
+                Assert.Equal(0, form2.animationCont);
             }
         }
 
@@ -81,10 +87,31 @@ namespace NCx2N.Tests {
                 Assert.Equal("線a-2b-3c0d8e-3f0g", form2.Dxf_XYZ_text.Split('\n')[0]);
                 Assert.Equal("図面基準 ：　X 2  Y 3", form3.F3_OriginLayerXY.Text);
 
-                Properties.Settings.Default.D_DxfText = "DxfErase";
+                // 消去, then 初期化 on the 図面 page.
+                Ui.Click(form3, "F3DxfErase_Click");
+                Ui.Click(form3, "F3_reset_Click");
                 form2.Graphic_OpenTK();
                 Assert.Equal(0, form2.DXF_IntGyouCnt);
                 Assert.Equal("", form2.Dxf_XYZ_text);
+            }
+        }
+
+        [Fact]
+        public void DxfExportDrawsTheMovesAfterADwellAndACompensationCode() {
+            using (Form2 form2 = OpenTester()) {
+                Properties.Settings.Default.D_F2textBox2 = new NCTextStep1().CommentCut(
+                    "G92 X0 Y0\nG90 G01 X10. Y0\nG04 P500\nY10.\nG41 H1\nX0\nG40\nG03 I-5.\nG02 X0 Y0 J-5.\nM02\n");
+                string path = Path.Combine(Path.GetTempPath(), "ncxt-export.dxf");
+                File.Delete(path);
+                Ui.SaveAs(path);
+                Ui.Click(Ui.Get<Form3>(form2, "form3"), "F3DxMkSave_Click");
+
+                string entities = File.ReadAllText(path, Encoding.GetEncoding(932)).Replace("\n", " ");
+                Assert.Contains("LINE   8 G01-XYZ   6 CONTINUOUS  62     7  10 10.  20 0  30 0  11 10.  21 10. ", entities);
+                Assert.Contains("LINE   8 G01-XYZ   6 CONTINUOUS  62     7  10 10.  20 10.  30 0  11 0  21 10. ", entities);
+                // The full circle's I does not carry over to the arc that gives only J.
+                Assert.Contains("CIRCLE   8 G01-XYZ   6 CONTINUOUS  62     7  10 -5.  20 10.  30 0  40 5. ", entities);
+                Assert.Contains("ARC   8 G01-XYZ   6 CONTINUOUS  62     7  10 0  20 5.  30 0  40 5.  50 270.  51 90. ", entities);
             }
         }
 

@@ -39,6 +39,23 @@ namespace NCx2N.Tests {
         }
 
         /// <summary>
+        /// Answers the next save dialog with the path, as a user types the name and presses Save.
+        /// </summary>
+        public static void SaveAs(string path) {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (sender, e) => {
+                foreach (Form form in Application.OpenForms) {
+                    if (form.Text != "Save As") continue;
+                    timer.Stop();
+                    foreach (Control control in form.Controls) if (control is ComboBox && control.Text == "") control.Text = path;
+                    foreach (Control control in form.Controls) if (control is Button && control.Text == "Save") ((Button)control).PerformClick();
+                    return;
+                }
+            };
+            timer.Start();
+        }
+
+        /// <summary>
         /// The example program that the README's start command opens.
         /// </summary>
         public static string Example {
