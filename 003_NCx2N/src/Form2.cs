@@ -57,8 +57,6 @@ namespace NCx2N
         public Color UpDownLINE = Color.FromArgb(255, 255, 255);    //White
         public Color G41G42YellowL = Color.FromArgb(205, 205, 000);
         public Color G41G42YellowD = Color.FromArgb(127, 127, 051);
-        public static bool F2chenge;
-        public static bool F3chenge;
         public float OffsetDiameter = 0;
         public int OffsetNum = 0;
         bool bPlayBack = false;
